@@ -1,0 +1,145 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Nit.Pelsario.Comm.Command
+{
+	/// <summary />
+	[Guid("F4E8B073-291E-42cc-85EC-77F6381D205B")]
+	[ClassInterface(ClassInterfaceType.AutoDual)]
+	public class ResponseGrayIconBig : GrayIconBig, IMessage, IParse
+	{
+		/// <summary />
+		public ResponseGrayIconBig() : base()
+		{
+			//FT Frame Type
+			FieldFT = (1<<0) | (1<<1) | (1<<2) | (1<<3) | (1<<4) | (1<<5) | (1<<6); //127
+			//FC Frame Code
+			FieldFC = new byte[] { 0x6F };
+			//PD Payload Data
+			FieldPD = new byte[] { 0x05, 0x00, 0x00 };
+		}
+
+		/// <summary />
+		public ResponseGrayIconBig(
+			ushort iconProgressiveIndex,
+			ushort widthPixel,
+			ushort heightPixel,
+			byte[] bitmapArray
+		) : this()
+		{
+			Init(
+				(short)iconProgressiveIndex,
+				(short)widthPixel,
+				(short)heightPixel,
+				ref bitmapArray
+				);
+		}
+
+		/// <summary />
+		[DispId(50)]
+		public void Init(
+			short iconProgressiveIndex,
+			short widthPixel,
+			short heightPixel,
+			ref byte[] bitmapArray
+		)
+		{
+			long l = 0;
+			long fataInLen = widthPixel * heightPixel + 6;
+
+			if (bitmapArray != null)
+				l = bitmapArray.Length;
+
+			//FT Frame Type
+			FieldFT = (1<<0) | (1<<1) | (1<<2) | (1<<3) | (1<<4) | (1<<5) | (1<<6); //127
+			//FC Frame Code
+			FieldFC = new byte[] { 0x6F };
+			//PD Payload Data
+			FieldPD = new byte[] {
+				0x05,
+				(byte)(fataInLen >> 8),
+				(byte)(fataInLen >> 0)
+			};
+
+			byte[] tmp = new byte[6 + l];
+			tmp[0] = (byte)((short)iconProgressiveIndex >> 8);
+			tmp[1] = (byte)((short)iconProgressiveIndex >> 0);
+			tmp[2] = (byte)((short)widthPixel >> 8);
+			tmp[3] = (byte)((short)widthPixel >> 0);
+			tmp[4] = (byte)((short)heightPixel >> 8);
+			tmp[5] = (byte)((short)heightPixel >> 0);
+			for(int i=0; i<l; i++)
+				tmp[i + 6] = bitmapArray[i];
+			
+			base.FieldINFO = tmp;
+
+			IconProgressiveIndex = iconProgressiveIndex;
+			WidthPixel = widthPixel;
+			HeightPixel = heightPixel;
+			BitmapArray = bitmapArray;
+		}
+
+		/// <summary />
+		[DispId(51)]
+		public new byte[] FieldINFO
+		{
+			get { return base.FieldINFO; }
+			set
+			{
+				base.FieldINFO = value;
+				if(value != null && value.Length >= 6)
+                {
+					byte[] tmp = new byte[2];
+					tmp[1] = FieldINFO[0];
+					tmp[0] = FieldINFO[1];
+					IconProgressiveIndex = BitConverter.ToInt16(tmp, 0);
+					tmp[1] = FieldINFO[2];
+					tmp[0] = FieldINFO[3];
+					WidthPixel = BitConverter.ToInt16(tmp, 0);
+					tmp[1] = FieldINFO[4];
+					tmp[0] = FieldINFO[5];
+					HeightPixel = BitConverter.ToInt16(tmp, 0);
+					BitmapArray = new byte[FieldINFO.Length - 6];
+					for (int i = 6; i < FieldINFO.Length; i++)
+						BitmapArray[i-6] = FieldINFO[i];
+				}
+			}
+		}
+
+		/// <summary />
+		[DispId(52)]
+		public new string ToString()
+		{
+			return "ResponseGrayIconBig";
+		}
+
+		/// <summary />
+		[DispId(53)]
+		public new IMessage Clone()
+		{
+			ResponseGrayIconBig ret = new ResponseGrayIconBig();
+
+			byte[] tmpPD = null;
+			if (FieldPD != null)
+			{
+				tmpPD = new byte[FieldPD.Length];
+				for (int i = 0; i < FieldPD.Length; i++)
+					tmpPD[i] = FieldPD[i];
+			}
+
+			ret.FieldPD = tmpPD;
+
+			byte[] tmpInfo = null;
+			if (FieldINFO != null)
+			{
+				tmpInfo = new byte[FieldINFO.Length];
+				for (int i = 0; i < FieldINFO.Length; i++)
+					tmpInfo[i] = FieldINFO[i];
+			}
+
+			ret.FieldINFO = tmpInfo;
+
+			return ret;
+		}
+	}
+}

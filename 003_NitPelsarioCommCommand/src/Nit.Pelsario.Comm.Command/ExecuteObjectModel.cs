@@ -1,0 +1,72 @@
+using Nit.Pelsario.Comm.Model;
+using System;
+using System.Runtime.InteropServices;
+using Nit.Pelsario.Comm;
+
+namespace Nit.Pelsario.Comm.Command
+{
+    /// <summary />
+    [Guid("6E6C4563-2C19-4447-81EB-4C1E8FEDF4B7")]
+    [ClassInterface(ClassInterfaceType.AutoDual)]
+    public class ExecuteObjectModel : ObjectModel, Nit.Pelsario.Comm.Model.IMessage, Nit.Pelsario.Comm.Model.Parse.IParse
+    {
+        /// <summary />
+        public ExecuteObjectModel()
+            : base()
+        {
+            base.FieldFT =(byte)(0x7f-2);
+            base.FieldFC = new byte[]{0x80};
+            base.FieldPD = new byte[]{0x3};
+            base.FieldINFO = new byte[3];
+        }
+        /// <summary />
+        public ExecuteObjectModel( ushort modObj, byte brandLine)
+            : this()
+        {
+            Init((short)modObj,  brandLine);
+        }
+        /// <summary />
+        [DispId(50)]
+        public void Init( short modObj,  byte brandLine)
+        {
+            base.FieldFC = new byte[]{0x80};
+            base.FieldPD = new byte[]{0x3};
+            byte[] fINFO = new byte[3];
+            fINFO[0] = (byte)((ushort)modObj >> 8);
+            fINFO[1] = (byte)((ushort)modObj);
+            fINFO[2] = brandLine;
+            base.FieldINFO = fINFO;
+            this.ModObj = modObj;
+            this.BrandLine = brandLine;
+        }
+        /// <summary />
+        [DispId(51)]
+        public new string ToString()
+        {
+            return "ExecuteObjectModel";
+        }
+        /// <summary />
+        [DispId(52)]
+        public new IMessage Clone()
+        {
+            ExecuteObjectModel result= new ExecuteObjectModel();
+            byte[] fPD = null;
+            if (FieldPD != null)
+            {
+                fPD = new byte[FieldPD.Length];
+                for (int i = 0; i < FieldPD.Length; ++i)
+                    fPD[i] = FieldPD[i];
+            }
+            result.FieldPD = fPD;
+            byte[] fINFO = null;
+            if (FieldINFO != null)
+            {
+                fINFO = new byte[FieldINFO.Length];
+                for (int i = 0; i < FieldINFO.Length; ++i)
+                    fINFO[i] = FieldINFO[i];
+            }
+            result.FieldINFO = fINFO;
+            return (IMessage)result;
+        }
+    }
+}

@@ -1,0 +1,69 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Nit.Pelsario.Comm.Command
+{
+    // 7.2.17 执行整机复位
+    /// <summary>
+    /// 设备执行整机复位
+    /// </summary>
+    [Guid("D7DE3337-83F9-44d8-A35A-6BBF9C0FFAF5")]
+    [ClassInterface(ClassInterfaceType.AutoDual)]
+    public class ExecuteReset2Default
+        : Reset2Default, IMessage, IParse
+    {
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public ExecuteReset2Default()
+            : base()
+        {
+            this.FieldFT = 125;
+            this.FieldFC = new byte[] { 0x05 };
+            this.FieldPD = new byte[] { 0 };
+        }
+
+        /// <summary>
+        /// 把Message对象转换为字符串(帮助调试)
+        /// </summary>
+        /// <returns>Message对象的字符串表示形式</returns>
+        [DispId(50)]
+        public new string ToString()
+        {
+            return "ExecuteReset2Default";
+        }
+
+        /// <summary>
+        /// 克隆当前消息对象
+        /// </summary>
+        /// <returns>新的消息对象实例</returns>
+        [DispId(51)]
+        public new IMessage Clone()
+        {
+            ExecuteReset2Default msg = new ExecuteReset2Default();
+            byte[] PD = null;
+            if (this.FieldPD != null)
+            {
+                PD = new byte[this.FieldPD.Length];
+                for (int i = 0; i < this.FieldPD.Length; i++)
+                {
+                    PD[i] = this.FieldPD[i];
+                }
+            }
+            msg.FieldPD = PD;
+
+            byte[] INFO = null;
+            if (this.FieldINFO != null)
+            {
+                INFO = new byte[this.FieldINFO.Length];
+                for (int i = 0; i < this.FieldINFO.Length; i++)
+                {
+                    INFO[i] = this.FieldINFO[i];
+                }
+            }
+            msg.FieldINFO = INFO;
+
+            return msg;
+        }
+    }
+}

@@ -1,0 +1,138 @@
+using System;
+using System.Runtime.InteropServices;
+using Nit.Pelsario.ByteArrayEditor;
+
+namespace Nit.Pelsario.Comm.Command
+{
+    [Guid("1816049A-7EFD-4bc0-A760-1DB1E488C266")]
+    [ClassInterface(ClassInterfaceType.AutoDual)]
+    public class ResponseTextualMessage : TextualMessage, IMessage, IParse
+    {
+        public ResponseTextualMessage()
+        {
+            FieldFT = 0x7F;
+            FieldFC = new byte[] { 0x72 };
+            FieldPD = new byte[3] { 0x05, 0, 0 };
+        }
+
+
+        [DispId(50)]
+        new public void Init(short index, byte languageIndex, byte msgCharLength, ref byte[] text)
+        {
+            int vl_textLength = 0;
+            if (text != null)
+                vl_textLength = text.Length;
+
+            int vl_areaDataLength = vl_textLength + 4;
+
+            FieldFT = 0x7F;
+
+            FieldFC = new byte[] { 0x72 };
+
+            FieldPD = new byte[3] { 0x05, (byte)((vl_areaDataLength) >> 8), (byte)(vl_areaDataLength) };
+
+            byte[] vl_info = new byte[4 + vl_textLength];
+
+            vl_info[0] = (byte)(((ushort)index) >> 8);
+            vl_info[1] = (byte)(index);
+            vl_info[2] = languageIndex;
+            vl_info[3] = msgCharLength;
+
+            for (int i = 0; (i < vl_textLength); i++)
+            {
+                vl_info[4 + i] = text[i];
+            }
+
+            base.FieldINFO = vl_info;
+
+            this.Index = index;
+            this.LanguageIndex = languageIndex;
+            this.MsgCharLength = msgCharLength;
+            this.Text = text;
+        }
+
+        public ResponseTextualMessage(ushort index, byte languageIndex, byte msgCharLength, byte[] text)
+        {
+            Init((short)index, languageIndex, msgCharLength, ref text);
+        }
+
+        [DispId(51)]
+        new public byte[] FieldINFO
+        {
+            get
+            {
+                return base.FieldINFO;
+            }
+            set
+            {
+                base.FieldINFO = value;
+
+                if (value != null && value.Length >= 4)
+                {
+                    byte[] valArr = new byte[2];
+                    valArr[1] = FieldINFO[0];
+                    valArr[0] = FieldINFO[1];
+
+                    Index = BitConverter.ToInt16(valArr, 0);
+
+                    LanguageIndex = FieldINFO[2];
+                    MsgCharLength = FieldINFO[3];
+                    Text = new byte[FieldINFO.Length - 4];
+
+                    for (int i = 4; (i < FieldINFO.Length); i++)
+                    {
+                        Text[i - 4] = FieldINFO[i];
+                    }
+                }
+            }
+        }
+
+        [DispId(52)]
+        public new string ToString()
+        {
+            string result = "ResponseTextualMessage";
+
+            return result;
+        }
+
+        /// <summary>
+        /// Clone of message
+        /// </summary>
+        /// <returns></returns>
+        [DispId(53)]
+        public IMessage Clone()
+        {
+            ResponseTextualMessage vl_result = new ResponseTextualMessage();
+
+            byte[] vl_PD_Value = null;
+
+            if (this.FieldPD != null)
+            {
+                vl_PD_Value = new byte[this.FieldPD.Length];
+
+                for (int i = 0; (i < this.FieldPD.Length); i++)
+                {
+                    vl_PD_Value[i] = this.FieldPD[i];
+                }
+            }
+            vl_result.FieldPD = vl_PD_Value;
+
+
+
+            byte[] vl_INFO_Value = null;
+
+            if (this.FieldINFO != null)
+            {
+                vl_INFO_Value = new byte[this.FieldINFO.Length];
+
+                for (int i = 0; (i < this.FieldINFO.Length); i++)
+                {
+                    vl_INFO_Value[i] = this.FieldINFO[i];
+                }
+            }
+            vl_result.FieldINFO = vl_INFO_Value;
+
+            return vl_result;
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using System.Runtime.InteropServices;
+
+namespace Nit.Pelsario.Comm.Command.IxnoTia
+{
+	/// <summary>
+	/// ResponseZoneEmpty.
+	/// </summary>
+	[Guid("1eff33da-93ff-4292-9062-a74559f0b545")]
+	public class ResponseZoneEmpty:Zone,IMessage,IParse
+	{
+		/// <summary>
+		/// Constructor.
+		/// </summary>
+		public ResponseZoneEmpty():base()
+		{
+			FieldFT = 0x7f;
+			FieldFC = new byte[] {0xb1};
+			FieldPD = new byte[] {0x01};
+		}
+		/// <summary>
+		/// Constructor.
+		/// </summary>
+		/// <param name="ZoneNumberIN"></param>
+		/// <param name="ZoneNameIN"></param>
+		public ResponseZoneEmpty(int ZoneNumberIN,string ZoneNameIN):base()
+		{
+			FieldFT = 0x7f;
+			FieldFC = new byte[] {0xb0};
+			FieldPD = new byte[] {0x01};
+
+			Init(ZoneNumberIN,ZoneNameIN);
+		}
+		/// <summary>
+		/// Constructor.
+		/// </summary>
+		/// <param name="sn"></param>
+		private ResponseZoneEmpty(Zone sn)
+			: base(sn)
+		{
+		}
+		/// <summary>
+		/// Clone.
+		/// </summary>
+		/// <returns></returns>
+		public IMessage Clone()
+		{
+			return new ResponseZoneEmpty(ZoneNumber,ZoneName);
+		}
+		/// <summary>
+		/// ToString.
+		/// </summary>
+		/// <returns></returns>
+		public new string ToString()
+		{
+			return "ResponseZoneEmpty";
+		}
+	}
+}

@@ -1,0 +1,131 @@
+namespace Nit.Pelsario.Comm.Command.IxnoTia
+{
+	using System;
+	using System.Runtime.InteropServices;
+
+    [Serializable,
+     Guid("0eeb5ee4-e268-4388-8f5b-500397bafb39")]
+    public class Zone : Message, IMessage, IParse
+    {
+        public int		ZoneNumber;
+        public string	ZoneName;
+
+
+        public Zone()
+        {
+
+        }
+
+        protected Zone(Zone sn)
+        {
+            FieldFT = sn.FieldFT;
+            FieldFC = sn.FieldFC;
+            FieldPD = sn.FieldPD;
+            FieldINFO = sn.FieldINFO;
+            FieldFCS = sn.FieldFCS;
+        }
+
+		public void Init(int		ZoneNumberIN,
+						 string		ZoneNameIN)
+        {
+            ZoneNumber	= ZoneNumberIN;
+			ZoneName	= ZoneNameIN;
+
+			UpdateFieldINFO();
+		}
+
+		public void InitAsk(int		ZoneNumberIN)
+        {
+			ZoneNumber	= ZoneNumberIN;
+			ZoneName	= String.Empty;
+
+			UpdateFieldINFO();
+		}
+
+        public IMessage Clone()
+        {
+            return new Zone(this);
+        }
+
+        public override string ToString()
+        {
+            return "Zone";
+        }
+
+
+        public override byte[] FieldINFO
+        {
+            get
+            {
+                UpdateFieldINFO();
+
+                return base.FieldINFO;
+            }
+            set
+            {
+                base.FieldINFO = value;
+
+                if (value != null && value.Length >= 1)
+                {
+                    byte[] arrayValue = new byte[value.Length];
+                    Array.Copy(value, arrayValue, value.Length);
+
+                    ZoneNumber	= arrayValue[0];
+
+					ZoneName	= String.Empty;
+                    if (arrayValue.Length > 2 && arrayValue[1] > 0)
+                    {
+						int nameBytes = Math.Min(arrayValue[1] * 2, (arrayValue.Length - 2) & ~1);
+						for (int i = 2; i < nameBytes + 2; i += 2)
+                        {
+                            byte bByte		= arrayValue[i];
+                            arrayValue[i]	= arrayValue[i + 1];
+                            arrayValue[i+1]	= bByte;
+                        }
+						ZoneName = System.Text.Encoding.Unicode.GetString(arrayValue, 2, arrayValue.Length - 2);
+                    }
+                }
+            }
+        }
+
+
+        protected void UpdateFieldINFO()
+        {
+            if (FieldFT == (byte)NOSBADPROT.FT_ASK)
+            {
+                FieldINFO		= new byte[1];
+
+                FieldINFO[0]    = (byte)ZoneNumber;
+            }
+			else if (FieldPD.Length > 1)
+            {
+				int length		= 2 + (ZoneName != null ? ZoneName.Length * 2 : 0);
+
+				FieldPD[2]      = (byte)length;
+
+                FieldINFO		= new byte[length];
+
+                FieldINFO[0]    = (byte)ZoneNumber;
+
+                if (ZoneName != null)
+                {
+                    FieldINFO[1]    = (byte)ZoneName.Length;
+					if (ZoneName.Length > 14)
+					{
+						ZoneName = ZoneName.Substring(0, 14);
+					}
+                    System.Text.Encoding.Unicode.GetBytes(ZoneName, 0, ZoneName.Length, FieldINFO, 2);
+                    for (int i = 2; i < FieldINFO.Length; i += 2)
+                    {
+                        byte bByte          = FieldINFO[i];
+                        FieldINFO[i]		= FieldINFO[i + 1];
+                        FieldINFO[i+1]      = bByte;
+                    }
+                }
+            }
+
+            CalculateFCS();
+ 		}
+
+    }
+}
