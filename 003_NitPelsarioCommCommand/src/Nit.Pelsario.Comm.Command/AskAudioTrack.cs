@@ -1,4 +1,3 @@
-using Nit.Pelsario.Comm.Model;
 using System;
 using System.Runtime.InteropServices;
 using Nit.Pelsario.Comm;
@@ -9,7 +8,7 @@ namespace Nit.Pelsario.Comm.Command
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("77E02BE6-1B1B-4ef2-B184-AF256BA52D6D")]
 
-    public class AskAudioTrack : AudioTrack, Nit.Pelsario.Comm.Model.IMessage, Nit.Pelsario.Comm.Model.Parse.IParse
+    public class AskAudioTrack : AudioTrack, IMessage, IParse
     {
         /// <summary />
         public AskAudioTrack()

@@ -1,4 +1,3 @@
-using Nit.Pelsario.Comm.Model;
 using System;
 using System.Runtime.InteropServices;
 using Nit.Pelsario.Comm;
@@ -8,7 +7,7 @@ namespace Nit.Pelsario.Comm.Command
     /// <summary />
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("9AE1483A-C183-48c5-99B8-80F55701C711")]
-    public class AskFwVersion : FwVersion, Nit.Pelsario.Comm.Model.IMessage, Nit.Pelsario.Comm.Model.Parse.IParse
+    public class AskFwVersion : FwVersion, IMessage, IParse
     {
         /// <summary />
         public AskFwVersion()

@@ -1,4 +1,3 @@
-using Nit.Pelsario.Comm.Model;
 using System;
 using System.Runtime.InteropServices;
 using Nit.Pelsario.Comm;
@@ -8,7 +7,7 @@ namespace Nit.Pelsario.Comm.Command
     /// <summary />
     [Guid("11605681-1177-4d47-A4AC-3DCDBD50546B")]
     [ClassInterface(ClassInterfaceType.AutoDual)]
-    public class AskObjectModel : ObjectModel, Nit.Pelsario.Comm.Model.IMessage, Nit.Pelsario.Comm.Model.Parse.IParse
+    public class AskObjectModel : ObjectModel, IMessage, IParse
     {
         /// <summary />
         public AskObjectModel()

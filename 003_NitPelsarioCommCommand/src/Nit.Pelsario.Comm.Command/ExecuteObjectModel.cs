@@ -1,4 +1,3 @@
-using Nit.Pelsario.Comm.Model;
 using System;
 using System.Runtime.InteropServices;
 using Nit.Pelsario.Comm;
@@ -8,7 +7,7 @@ namespace Nit.Pelsario.Comm.Command
     /// <summary />
     [Guid("6E6C4563-2C19-4447-81EB-4C1E8FEDF4B7")]
     [ClassInterface(ClassInterfaceType.AutoDual)]
-    public class ExecuteObjectModel : ObjectModel, Nit.Pelsario.Comm.Model.IMessage, Nit.Pelsario.Comm.Model.Parse.IParse
+    public class ExecuteObjectModel : ObjectModel, IMessage, IParse
     {
         /// <summary />
         public ExecuteObjectModel()

@@ -1,4 +1,3 @@
-using Nit.Pelsario.Comm.Model;
 using System;
 using System.Runtime.InteropServices;
 using Nit.Pelsario.Comm;
@@ -9,7 +8,7 @@ namespace Nit.Pelsario.Comm.Command
 
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("380615B3-C548-437f-B055-505A4752B461")]
-    public class ResponseFwVersion : FwVersion, Nit.Pelsario.Comm.Model.IMessage, Nit.Pelsario.Comm.Model.Parse.IParse
+    public class ResponseFwVersion : FwVersion, IMessage, IParse
     {
         /// <summary />
         public ResponseFwVersion()

@@ -1,4 +1,3 @@
-using Nit.Pelsario.Comm.Model;
 using System;
 using System.Runtime.InteropServices;
 using Nit.Pelsario.Comm;
@@ -9,7 +8,7 @@ namespace Nit.Pelsario.Comm.Command
 
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("DCDCF30C-0D1E-47d1-87A7-78D510C0B74B")]
-    public class ResponseObjectModel : ObjectModel, Nit.Pelsario.Comm.Model.IMessage, Nit.Pelsario.Comm.Model.Parse.IParse
+    public class ResponseObjectModel : ObjectModel, IMessage, IParse
     {
         /// <summary />
         public ResponseObjectModel()

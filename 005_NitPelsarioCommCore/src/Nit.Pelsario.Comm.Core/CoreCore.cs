@@ -47,7 +47,8 @@ namespace Nit.Pelsario.Comm.Core
 			TXTimeout=11,
 			SessionTimeout=12,
 			UnexpectedMessage=13,
-			BadChecksum=14
+			BadChecksum=14,
+			ParseMessageFail=15
 		}
 
 		[Guid("9A1CD0BE-3738-44a0-A5CC-52A022F60C64")]

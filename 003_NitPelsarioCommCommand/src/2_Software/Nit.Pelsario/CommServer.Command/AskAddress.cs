@@ -1,12 +1,6 @@
 using System;
 using Nit.Pelsario.Comm.Command;
 using System.Runtime.InteropServices;
-using Nit.Pelsario.Comm.InterServerCommand;
-using Nit.Pelsario.Comm.MessageComposeFC;
-using Nit.Pelsario.Comm.MessageComposeFT;
-using Nit.Pelsario.Comm.MessageComposePD;
-using Nit.Pelsario.Comm.MessageInformation;
-using Nit.Pelsario.Comm.MessageComposeINFO;
 
 namespace Nit.Pelsario.Comm.Command
 {

@@ -1,15 +1,4 @@
 using System;
-using Nit.Pelsario.Comm.InterServerCommand;
-using Nit.Pelsario.Comm.MessageComposeFC;
-using Nit.Pelsario.Comm.MessageComposeFT;
-using Nit.Pelsario.Comm.MessageComposeINFO;
-using Nit.Pelsario.Comm.MessageComposePD;
-using Nit.Pelsario.Comm.MessageInformation;
-using Nit.Pelsario.Comm.MessageParseAPI;
-using Nit.Pelsario.Comm.MessageParseFC;
-using Nit.Pelsario.Comm.MessageParseFT;
-using Nit.Pelsario.Comm.MessageParseINFO;
-using Nit.Pelsario.Comm.MessageParsePD;
 using System.Runtime.InteropServices;
 
 namespace Nit.Pelsario.Comm.Command

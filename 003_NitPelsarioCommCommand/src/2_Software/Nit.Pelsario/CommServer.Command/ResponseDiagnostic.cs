@@ -1,13 +1,5 @@
 using System;
-using Nit.Pelsario.Comm.MessageInformation;
-using Nit.Pelsario.Comm.MessageComposePD;
-using Nit.Pelsario.Comm.FieldFT;
-using Nit.Pelsario.Comm.MessageComposeINFO;
-using Nit.Pelsario.Comm.MessageParseINFO;
-using Nit.Pelsario.Comm.MessageParsePD;
-using Nit.Pelsario.Comm.FieldFC;
 using System.Runtime.InteropServices;
-using Nit.Pelsario.Comm.InterServerCommand;
 
 namespace Nit.Pelsario.Comm.Command
 {

@@ -222,7 +222,7 @@ namespace Nit.Pelsario.Comm.Command
 		/// Clone the message data
 		/// </summary>
 		[DispId(19)]
-		public Nit.Pelsario.Comm.Command.IMessage Clone()
+		public virtual Nit.Pelsario.Comm.Command.IMessage Clone()
 		{
 			Nit.Pelsario.Comm.Command.Message dummy = new Nit.Pelsario.Comm.Command.Message();
 			dummy.FieldFT = this.FieldFT;

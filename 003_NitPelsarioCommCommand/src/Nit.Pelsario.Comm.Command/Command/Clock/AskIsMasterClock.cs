@@ -15,7 +15,7 @@ namespace Nit.Pelsario.Comm.Command
       /// </summary>
       public AskIsMasterClock()
       {
-          FieldFT = (byte)TypeTramaEnum.ftA;
+          FieldFT = (byte)Message.Type.Ask;
           FieldFC = new byte[1] { (byte)'w' };
           FieldPD = new byte[1] { 0x00 };
       }

@@ -15,7 +15,7 @@ namespace Nit.Pelsario.Comm.Command
       /// </summary>
       public ExecuteIsMasterClock()
       {
-          FieldFT = (byte)TypeTramaEnum.ftE;
+          FieldFT = (byte)Message.Type.Execute;
           FieldFC = new byte[1] { (byte)'w' };
           FieldPD = new byte[1] { 0x01 };
           FieldINFO = new byte[1];
@@ -42,7 +42,7 @@ namespace Nit.Pelsario.Comm.Command
       [DispId(0x32)]
       public void Init(byte isMaster)
       {
-          FieldFT = (byte)TypeTramaEnum.ftE;
+          FieldFT = (byte)Message.Type.Execute;
           FieldFC = new byte[1] { (byte)'w' };
           FieldPD = new byte[1] { 0x01 };
           FieldINFO = new byte[1] { isMaster };

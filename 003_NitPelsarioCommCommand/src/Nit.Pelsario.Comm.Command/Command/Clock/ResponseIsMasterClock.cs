@@ -15,7 +15,7 @@ namespace Nit.Pelsario.Comm.Command
       /// </summary>
       public ResponseIsMasterClock()
       {
-          FieldFT = (byte)TypeTramaEnum.ftR;
+          FieldFT = (byte)Message.Type.Response;
           FieldFC = new byte[1] { (byte)'w' };
           FieldPD = new byte[1] { 0x01 };
           FieldINFO = new byte[1];
@@ -42,7 +42,7 @@ namespace Nit.Pelsario.Comm.Command
       [DispId(0x32)]
       public void Init(byte isMaster)
       {
-          FieldFT = (byte)TypeTramaEnum.ftR;
+          FieldFT = (byte)Message.Type.Response;
           FieldFC = new byte[1] { (byte)'w' };
           FieldPD = new byte[1] { 0x01 };
           FieldINFO = new byte[1] { isMaster };

@@ -15,7 +15,7 @@ namespace Nit.Pelsario.Comm.Command
       /// </summary>
       public AskColorIconRGB()
       {
-          FieldFT = (byte)TypeTramaEnum.ftA;
+          FieldFT = (byte)Message.Type.Ask;
           FieldFC = new byte[1] { (byte)'l' };
           FieldPD = new byte[1] { 0x00 };
       }

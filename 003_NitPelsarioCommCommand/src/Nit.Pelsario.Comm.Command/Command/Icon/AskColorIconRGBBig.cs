@@ -15,7 +15,7 @@ namespace Nit.Pelsario.Comm.Command
       /// </summary>
       public AskColorIconRGBBig()
       {
-          FieldFT = (byte)TypeTramaEnum.ftA;
+          FieldFT = (byte)Message.Type.Ask;
           FieldFC = new byte[1] { (byte)'p' };
           FieldPD = new byte[1] { 0x00 };
       }

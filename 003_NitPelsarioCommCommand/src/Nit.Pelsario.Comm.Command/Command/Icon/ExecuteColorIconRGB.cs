@@ -15,7 +15,7 @@ namespace Nit.Pelsario.Comm.Command
       /// </summary>
       public ExecuteColorIconRGB()
       {
-          FieldFT = (byte)TypeTramaEnum.ftE;
+          FieldFT = (byte)Message.Type.Execute;
           FieldFC = new byte[1] { (byte)'l' };
           FieldPD = new byte[3] { 0x05, 0x00, 0x00 };
       }

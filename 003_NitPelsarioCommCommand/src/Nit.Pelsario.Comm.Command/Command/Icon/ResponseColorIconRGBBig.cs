@@ -15,7 +15,7 @@ namespace Nit.Pelsario.Comm.Command
       /// </summary>
       public ResponseColorIconRGBBig()
       {
-          FieldFT = (byte)TypeTramaEnum.ftR;
+          FieldFT = (byte)Message.Type.Response;
           FieldFC = new byte[1] { (byte)'p' };
           FieldPD = new byte[3] { 0x05, 0x00, 0x00 };
       }

@@ -1,0 +1,138 @@
+using System;
+using System.Runtime.InteropServices;
+using Nit.Pelsario.ByteArrayEditor;
+
+namespace Nit.Pelsario.Comm.Command
+{
+    [Guid("223554F2-C813-41F6-A3D6-88B4F7CAC1B8")]
+    [ClassInterface(ClassInterfaceType.AutoDual)]
+    public class ExecuteTextualMessage : TextualMessage, IMessage, IParse
+    {
+        public ExecuteTextualMessage()
+        {
+            FieldFT = 0x7D;
+            FieldFC = new byte[] { 0x72 };
+            FieldPD = new byte[3] { 0x05, 0, 0 };
+        }
+
+
+        [DispId(50)]
+        public void Init(short index, byte languageIndex, byte msgCharLength, ref byte[] text)
+        {
+            int vl_textLength = 0;
+            if (text != null)
+                vl_textLength = text.Length;
+
+            int vl_areaDataLength = vl_textLength + 4;
+
+            FieldFT = 0x7D;
+
+            FieldFC = new byte[] { 0x72 };
+
+            FieldPD = new byte[3] { 0x05, (byte)((vl_areaDataLength) >> 8), (byte)(vl_areaDataLength) };
+
+            byte[] vl_info = new byte[4 + vl_textLength];
+
+            vl_info[0] = (byte)(((ushort)index) >> 8);
+            vl_info[1] = (byte)(index);
+            vl_info[2] = languageIndex;
+            vl_info[3] = msgCharLength;
+
+            for (int i = 0; (i < vl_textLength); i++)
+            {
+                vl_info[4 + i] = text[i];
+            }
+
+            base.FieldINFO = vl_info;
+
+            this.Index = index;
+            this.LanguageIndex = languageIndex;
+            this.MsgCharLength = msgCharLength;
+            this.Text = text;
+        }
+
+        public ExecuteTextualMessage(ushort index, byte languageIndex, byte msgCharLength, byte[] text)
+        {
+            Init((short)index, languageIndex, msgCharLength, ref text);
+        }
+
+        [DispId(51)]
+        new public byte[] FieldINFO
+        {
+            get
+            {
+                return base.FieldINFO;
+            }
+            set
+            {
+                base.FieldINFO = value;
+
+                if (value != null && value.Length >= 4)
+                {
+                    byte[] valArr = new byte[2];
+                    valArr[1] = FieldINFO[0];
+                    valArr[0] = FieldINFO[1];
+
+                    Index = BitConverter.ToInt16(valArr, 0);
+
+                    LanguageIndex = FieldINFO[2];
+                    MsgCharLength = FieldINFO[3];
+                    Text = new byte[FieldINFO.Length - 4];
+
+                    for (int i = 4; (i < FieldINFO.Length); i++)
+                    {
+                        Text[i - 4] = FieldINFO[i];
+                    }
+                }
+            }
+        }
+
+        [DispId(52)]
+        public new string ToString()
+        {
+            string result = "ExecuteTextualMessage";
+
+            return result;
+        }
+
+        /// <summary>
+        /// Clone of message
+        /// </summary>
+        /// <returns></returns>
+        [DispId(53)]
+        public IMessage Clone()
+        {
+            ExecuteTextualMessage vl_result = new ExecuteTextualMessage();
+
+            byte[] vl_PD_Value = null;
+
+            if (this.FieldPD != null)
+            {
+                vl_PD_Value = new byte[this.FieldPD.Length];
+
+                for (int i = 0; (i < this.FieldPD.Length); i++)
+                {
+                    vl_PD_Value[i] = this.FieldPD[i];
+                }
+            }
+            vl_result.FieldPD = vl_PD_Value;
+
+
+
+            byte[] vl_INFO_Value = null;
+
+            if (this.FieldINFO != null)
+            {
+                vl_INFO_Value = new byte[this.FieldINFO.Length];
+
+                for (int i = 0; (i < this.FieldINFO.Length); i++)
+                {
+                    vl_INFO_Value[i] = this.FieldINFO[i];
+                }
+            }
+            vl_result.FieldINFO = vl_INFO_Value;
+
+            return vl_result;
+        }
+    }
+}
