@@ -371,13 +371,15 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
                     byte[] temp = new byte[value.Length];
                     System.Array.Copy(value, temp, value.Length);
                     this.PeriphericsNumber = ((int)(temp[0]));
+                    this.PeriphericsName = string.Empty;
+                    if ((temp.Length < 6)) {
+                        return;
+                    }
                     this.Presence = ((int)(temp[1]));
                     this.TypePerif = ((int)(temp[2]));
                     this.Abilitation = ((int)(temp[3]));
                     this.Retarded = ((int)(temp[4]));
-                    this.PeriphericsName = string.Empty;
-                    if (((temp.Length > 4) 
-                                && (temp[5] > 0))) {
+                    if ((temp[5] > 0)) {
                         for (int i = 6; 
                             (i < ((temp[5] * 2) + 6)); 
                             i = (i + 2)) {
@@ -396,6 +398,10 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
                 base.FieldINFO[0] = ((byte)(this.PeriphericsNumber));
             }
             else if ((base.FieldPD.Length > 1)) {
+                if (((this.PeriphericsName != null) 
+                            && (this.PeriphericsName.Length > 14))) {
+                    this.PeriphericsName = this.PeriphericsName.Substring(0, 14);
+                }
                 // Update Data Length.
                 int intTemp = (6 
                             + ((this.PeriphericsName != null) 
@@ -411,9 +417,6 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
                 base.FieldINFO[4] = ((byte)(this.Retarded));
                 if ((this.PeriphericsName != null)) {
                     base.FieldINFO[5] = ((byte)(this.PeriphericsName.Length));
-                    if ((this.PeriphericsName.Length > 14)) {
-                        this.PeriphericsName = this.PeriphericsName.Substring(0, 14);
-                    }
                     System.Text.Encoding.Unicode.GetBytes(this.PeriphericsName, 0, this.PeriphericsName.Length, base.FieldINFO, 6);
                     for (int i = 6; (i < base.FieldINFO.Length); i = (i + 2)) {
                         byte bTemp = base.FieldINFO[i];
@@ -535,7 +538,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
         public ResponsePeriphericsEmpty() {
             base.FieldFT = ((byte)(127));
             byte[] tempFC = new byte[1];
-            tempFC[0] = ((byte)(177));
+            tempFC[0] = ((byte)(176));
             base.FieldFC = tempFC;
             byte[] tempPD = new byte[1];
             tempPD[0] = ((byte)(1));
@@ -544,7 +547,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
         public ResponsePeriphericsEmpty(int PeriphericsNumberIN, int PresenceIN, int TypePerifIN, int AbilitationIN, int RetardedIN, string PeriphericsNameIN) {
             base.FieldFT = ((byte)(127));
             byte[] tempFC = new byte[1];
-            tempFC[0] = ((byte)(177));
+            tempFC[0] = ((byte)(176));
             base.FieldFC = tempFC;
             byte[] tempPD = new byte[1];
             tempPD[0] = ((byte)(1));
@@ -695,7 +698,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
                             temp[(i + 1)] = bTemp;
                         }
                         this.CallingStructureName = System.Text.Encoding.Unicode.GetString(temp, j, (intTemp * 2));
-                        j = (j + 32);
+                        j = (j + (intTemp * 2));
                     }
                     else {
                         j = (j + 1);

@@ -13,7 +13,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         public AskAutomation()
             : base()
         {
-            FieldFT = MessageType.FT_ASK;
+            FieldFT = Message.ASK;
             FieldFC = new byte[] { FieldFC_AskAutomation };
     	    base.FieldPD = new byte[] { 1 }; 
         }
@@ -24,7 +24,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         public AskAutomation(int AutomationTypeIN)
             : base()
         {
-            FieldFT = MessageType.FT_ASK;
+            FieldFT = Message.ASK;
             FieldFC = new byte[] { FieldFC_AskAutomation };
     	    base.FieldPD = new byte[] { 1 }; 
             InitAsk(AutomationTypeIN);

@@ -15,7 +15,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         public AskEvents()
             : base()
         {
-            base.FieldFT = MessageType.FT_ASK;
+            base.FieldFT = Message.ASK;
             base.FieldFC = new byte[] { FieldFC_AskEvents };
             base.FieldPD = new byte[] { 2 }; 
             this.FieldINFO = new byte[2]; //all Event

@@ -13,7 +13,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         public AskPortalProtocolParameters()
             : base()
         {
-            base.FieldFT = MessageType.FT_ASK;
+            base.FieldFT = Message.ASK;
             base.FieldFC = new byte[] { FieldFC_AskPortalProtocolParameters };
             base.FieldPD = new byte[] { 0 };
         }

@@ -13,7 +13,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         public AskTelephoneGSMParameter()
             : base()
         {
-            base.FieldFT = MessageType.FT_ASK;
+            base.FieldFT = Message.ASK;
             base.FieldFC = new byte[] { FieldFC_AskTelephoneGSMParameter };
             base.FieldPD = new byte[] { 0 };
         }

@@ -8,6 +8,11 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     [Guid("d09a045a-103a-4f84-ab74-5db84442e031")]
     public class Automation : Message, IMessage, IParse
     {
+        /// <summary>
+        /// Command code of the Ask/Execute/Response automation commands
+        /// </summary>
+        public const byte FieldFC_AskAutomation = 183;
+
         public int AutomationNumber;
         public int Acitve;
         public string AutomationName;
@@ -233,7 +238,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         /// </summary>
         protected void UpdateFieldINFO()
         {
-            if (this.FieldFT == MessageType.FT_ASK)
+            if (this.FieldFT == Message.ASK)
             {
                 base.FieldINFO = new byte[1];
                 base.FieldINFO[0] = (byte)AutomationNumber;

@@ -7,6 +7,11 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     [Guid("f1b0ba32-b95d-4720-b1bc-f17421c62747")]
     public class Events : Message, IMessage, IParse
     {
+        /// <summary>
+        /// Command code of the Ask/Execute/Response events commands
+        /// </summary>
+        public const byte FieldFC_AskEvents = 201;
+
         public int NumEvent;
         byte[] lcEventsData;
 
@@ -88,6 +93,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
                 {
                     byte[] tmp = new byte[value.Length-2];
                     Array.Copy(value, 2, tmp, 0, value.Length-2);
+                    this.lcEventsData = tmp;
                 }
             }
         }
@@ -125,7 +131,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         /// </summary>
         protected void UpdateFieldINFO()
         {
-            if (this.FieldFT == MessageType.FT_ASK)
+            if (this.FieldFT == Message.ASK)
             {
                 base.FieldINFO = new byte[2];
                 base.FieldINFO[0] = (byte)(NumEvent / 256);

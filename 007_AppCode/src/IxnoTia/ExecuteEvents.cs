@@ -15,9 +15,9 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         public ExecuteEvents()
             : base()
         {
-            FieldFT = MessageType.FT_EXECUTE;
+            FieldFT = Message.EXECUTE;
             FieldFC = new byte[] { FieldFC_AskEvents };
-            base.FieldPD = new byte[] { 2 }; 
+            base.FieldPD = new byte[] { 5, 0, 34 }; 
        }
 
         /// <summary>
@@ -26,9 +26,9 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         public ExecuteEvents(byte[] EventsIN)
             : base()
         {
-            base.FieldFT = MessageType.FT_EXECUTE;
+            base.FieldFT = Message.EXECUTE;
             base.FieldFC = new byte[] { FieldFC_AskEvents };
-            base.FieldPD = new byte[] { 2 }; 
+            base.FieldPD = new byte[] { 5, 0, 34 }; 
             Init(EventsIN);
         }
 

@@ -8,6 +8,11 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     [Guid("e528cb00-617d-4ad0-9dca-e035890674ed")]
     public class PortalProtocolParameters : Message, IMessage, IParse
     {
+        /// <summary>
+        /// Command code of the Ask/Execute/Response portal protocol parameters commands
+        /// </summary>
+        public const byte FieldFC_AskPortalProtocolParameters = 195;
+
         public int PasswordDigit;
         public string Password;
         public int IDDigit;
@@ -120,7 +125,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         /// </summary>
         protected void UpdateFieldINFO()
         {
-            if (this.FieldFT != MessageType.FT_ASK)
+            if (this.FieldFT != Message.ASK)
             {
                 int NumByte;
                 int it = 0;

@@ -13,7 +13,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         public ResponseAutomation()
             : base()
         {
-            FieldFT = MessageType.FT_RESPONSE;
+            FieldFT = Message.RESPONSE;
             FieldFC = new byte[] { FieldFC_AskAutomation };
             base.FieldPD = new byte[] { 5, 0, 34 }; 
         }
@@ -26,7 +26,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
             int KeyNumberIN, int ScenarioNumberIN, string Open1IN, string Open2IN)
             : base()
         {
-            FieldFT = MessageType.FT_RESPONSE;
+            FieldFT = Message.RESPONSE;
             FieldFC = new byte[] { FieldFC_AskAutomation };
             base.FieldPD = new byte[] { 5, 0, 34 }; 
             this.Init( AutomationNumberIN, AcitveIN,AutomationNameIN,

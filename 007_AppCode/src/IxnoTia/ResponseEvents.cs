@@ -15,7 +15,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         public ResponseEvents()
             : base()
         {
-            base.FieldFT = MessageType.FT_RESPONSE;
+            base.FieldFT = Message.RESPONSE;
             base.FieldFC = new byte[] { FieldFC_AskEvents };
             base.FieldPD = new byte[] { 5, 0, 34 }; 
         }
@@ -26,7 +26,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         public ResponseEvents(byte[] EventsIN)
             : base()
         {
-            base.FieldFT = MessageType.FT_RESPONSE;
+            base.FieldFT = Message.RESPONSE;
             base.FieldFC = new byte[] { FieldFC_AskEvents };
             base.FieldPD = new byte[] { 5, 0, 34 }; 
             Init(EventsIN);

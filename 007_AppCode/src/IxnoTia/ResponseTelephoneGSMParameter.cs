@@ -13,7 +13,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         public ResponseTelephoneGSMParameter()
             : base()
         {
-            FieldFT = MessageType.FT_RESPONSE;
+            FieldFT = Message.RESPONSE;
             FieldFC = new byte[] { FieldFC_AskTelephoneGSMParameter };
             base.FieldPD = new byte[] { 5, 0, 34 }; 
         }
@@ -24,7 +24,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         public ResponseTelephoneGSMParameter(int PriorityIN, int PinCodeDigitIN, string PinCodeIN)
             : base()
         {
-            FieldFT = MessageType.FT_RESPONSE;
+            FieldFT = Message.RESPONSE;
             FieldFC = new byte[] { FieldFC_AskTelephoneGSMParameter };
             base.FieldPD = new byte[] { 5, 0, 34 }; 
             this.Init(PriorityIN, PinCodeDigitIN, PinCodeIN);

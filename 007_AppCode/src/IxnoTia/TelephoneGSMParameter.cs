@@ -8,6 +8,11 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     [Guid("04726329-9375-4e36-bc35-cec287045cee")]
     public class TelephoneGSMParameter : Message, IMessage, IParse
     {
+        /// <summary>
+        /// Command code of the Ask/Execute/Response GSM telephone parameter commands
+        /// </summary>
+        public const byte FieldFC_AskTelephoneGSMParameter = 199;
+
         public int Priority;
         public int PinCodeDigit;
         public string PinCode;
@@ -112,7 +117,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         /// </summary>
         protected void UpdateFieldINFO()
         {
-            if (this.FieldFT != MessageType.FT_ASK)
+            if (this.FieldFT != Message.ASK)
             {
                 //2+PinCODEDigit
                 int NumByte = this.PinCodeDigit + 2;

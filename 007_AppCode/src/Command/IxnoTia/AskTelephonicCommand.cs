@@ -25,7 +25,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		public AskTelephonicCommand(int TelephonicCommandIndexIN):base()
 		{
 			FieldFT = 0x7e;
-			FieldFC = new byte[] {0xbd};
+			FieldFC = new byte[] {0xc1};
 			FieldPD = new byte[] {0x01};
 
 			InitAsk(TelephonicCommandIndexIN);

@@ -25,7 +25,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		public ResponseZoneEmpty(int ZoneNumberIN,string ZoneNameIN):base()
 		{
 			FieldFT = 0x7f;
-			FieldFC = new byte[] {0xb0};
+			FieldFC = new byte[] {0xb1};
 			FieldPD = new byte[] {0x01};
 
 			Init(ZoneNumberIN,ZoneNameIN);

@@ -35,7 +35,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 			return new AllEvents( this );
 		}
 
-		public new string ToString()
+		public override string ToString()
 		{
 			return "AllEvents";
 		}

@@ -52,7 +52,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 			DayN = 0;
 			Scenario = 0;
 			ZoneBitmasking  = 0;
-			ZoneBitmasking = 0;
+			LimitN = 0;
 			Start_H = 0;
 			Start_M = 0;
 			Stop_H = 0;

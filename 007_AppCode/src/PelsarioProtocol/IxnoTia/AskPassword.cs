@@ -13,7 +13,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         public AskPassword()
             : base()
         {
-            base.FieldFT = MessageType.FT_ASK;
+            base.FieldFT = Message.ASK;
             base.FieldFC = new byte[] { FieldFC_AskPassword };
             base.FieldPD = new byte[] { 1 }; 
         }
@@ -23,7 +23,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         /// </summary>
         public AskPassword(int PasswordNumberIN):base()
         {
-            base.FieldFT = MessageType.FT_ASK;
+            base.FieldFT = Message.ASK;
             base.FieldFC = new byte[] { FieldFC_AskPassword };
             base.FieldPD = new byte[] { 1 }; 
             InitAsk(PasswordNumberIN);

@@ -13,7 +13,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         public ExecutePassword()
             : base()
         {
-            base.FieldFT = MessageType.FT_EXECUTE;
+            base.FieldFT = Message.EXECUTE;
             base.FieldFC = new byte[] { FieldFC_AskPassword };
             base.FieldPD = new byte[] { 5, 0, 34 }; 
         }
@@ -24,7 +24,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         public ExecutePassword(int UserPasswordIndexIN, string PasswordIN)
             : base()
         {
-            base.FieldFT = MessageType.FT_EXECUTE;
+            base.FieldFT = Message.EXECUTE;
             base.FieldFC = new byte[] { FieldFC_AskPassword };
             base.FieldPD = new byte[] { 5, 0, 34 }; 
             this.Init(UserPasswordIndexIN, PasswordIN);

@@ -8,6 +8,11 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     [Guid("c93ef104-1636-4a94-a1e3-d08b84aef152")]
     public class Password : Message, IMessage, IParse
     {
+        /// <summary>
+        /// Command code of the Ask/Execute/Response password commands
+        /// </summary>
+        public const byte FieldFC_AskPassword = 184;
+
         public string PasswordValue;
         public int UserPasswordIndex;
 
@@ -116,7 +121,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         /// </summary>
         protected void UpdateFieldINFO()
         {
-            if (this.FieldFT == MessageType.FT_ASK)
+            if (this.FieldFT == Message.ASK)
             {
                 base.FieldINFO = new byte[1];
                 base.FieldINFO[0] = (byte)UserPasswordIndex;

@@ -13,7 +13,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         public ResponsePassword()
             : base()
         {
-            base.FieldFT = MessageType.FT_RESPONSE;
+            base.FieldFT = Message.RESPONSE;
             base.FieldFC = new byte[] { FieldFC_AskPassword };
             base.FieldPD = new byte[] { 5, 0, 34 }; 
         }
@@ -24,7 +24,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         public ResponsePassword(int UserPasswordIndexIN, string PasswordIN)
             : base()
         {
-            base.FieldFT = MessageType.FT_RESPONSE;
+            base.FieldFT = Message.RESPONSE;
             base.FieldFC = new byte[] { FieldFC_AskPassword };
             base.FieldPD = new byte[] { 5, 0, 34 }; 
             this.Init(UserPasswordIndexIN, PasswordIN);

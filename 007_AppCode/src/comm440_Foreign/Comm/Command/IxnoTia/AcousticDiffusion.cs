@@ -49,7 +49,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         }
 
 
-        public override byte[] FieldINFO
+        public new byte[] FieldINFO
         {
             get
             {
@@ -74,13 +74,13 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 
         protected void UpdateFieldINFO()
         {
-            if (FieldFT != (byte)NOSBADPROT.FT_ASK)
+            if (FieldFT != (byte)Message.Type.Ask)
             {
                 FieldPD[0] = 1;
 
-                FieldINFO = new byte[1];
+                base.FieldINFO = new byte[1];
 
-                FieldINFO[0] = (byte)Abilitation;
+                base.FieldINFO[0] = (byte)Abilitation;
             }
 
             CalculateFCS();

@@ -53,7 +53,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         }
 
 
-        public override byte[] FieldINFO
+        public new byte[] FieldINFO
         {
             get
             {
@@ -82,14 +82,14 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 
         protected void UpdateFieldINFO()
         {
-            if (FieldFT != (byte)NOSBADPROT.FT_ASK)
+            if (FieldFT != (byte)Message.Type.Ask)
             {
 				FieldPD[0]         = 2;
 
-                FieldINFO      = new byte[2];
+                base.FieldINFO      = new byte[2];
 
-				FieldINFO[0]   = (byte)IndoorDelayAbilitation;
-				FieldINFO[1]   = (byte)OutdoorDelayAbilitation;
+				base.FieldINFO[0]   = (byte)IndoorDelayAbilitation;
+				base.FieldINFO[1]   = (byte)OutdoorDelayAbilitation;
             }
 
             CalculateFCS();

@@ -9,7 +9,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     {
         public AskAcousticSignaling()
 		{
-            FieldFT = (byte)NOSBADPROT.FT_ASK;
+            FieldFT = (byte)Message.Type.Ask;
             FieldFC = new byte[] {191};
             FieldPD = new byte[]
             {

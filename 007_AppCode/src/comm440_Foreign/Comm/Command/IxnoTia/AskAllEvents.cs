@@ -9,7 +9,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     {
         public AskAllEvents()
 		{
-            FieldFT = (byte)NOSBADPROT.FT_ASK;
+            FieldFT = (byte)Message.Type.Ask;
             FieldFC = new byte[] {205};
             FieldPD = new byte[]
             {

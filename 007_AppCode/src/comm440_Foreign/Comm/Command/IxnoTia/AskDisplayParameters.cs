@@ -9,7 +9,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     {
         public AskDisplayParameters()
 		{
-            FieldFT = (byte)NOSBADPROT.FT_ASK;
+            FieldFT = (byte)Message.Type.Ask;
             FieldFC = new byte[] { 190 };
             FieldPD = new byte[] 
 		            {
@@ -20,7 +20,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         public AskDisplayParameters(int DisplayParametersIndexIN):
         base()
         {
-            FieldFT = (byte)NOSBADPROT.FT_ASK;
+            FieldFT = (byte)Message.Type.Ask;
             FieldFC = new byte[] { 190 };
             FieldPD = new byte[] 
 		            {

@@ -9,7 +9,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     {
         public AskScenarios()
         {
-            FieldFT = (byte)NOSBADPROT.FT_ASK;
+            FieldFT = (byte)Message.Type.Ask;
             FieldFC = new byte[] {179};
             FieldPD = new byte[]
             {
@@ -19,7 +19,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 
         public AskScenarios(int	ScenariosNumberIN)
         {
-            FieldFT = (byte)NOSBADPROT.FT_ASK;
+            FieldFT = (byte)Message.Type.Ask;
             FieldFC = new byte[] {179};
             FieldPD = new byte[]
             {

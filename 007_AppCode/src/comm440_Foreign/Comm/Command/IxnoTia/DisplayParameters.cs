@@ -52,7 +52,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         }
 
 
-        public override byte[] FieldINFO
+        public new byte[] FieldINFO
         {
             get
             {
@@ -81,19 +81,19 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 
         protected void UpdateFieldINFO()
         {
-            if (FieldFT == (byte)NOSBADPROT.FT_ASK)
+            if (FieldFT == (byte)Message.Type.Ask)
             {
-                FieldINFO      = new byte[1];
+                base.FieldINFO      = new byte[1];
 
-				FieldINFO[0]   = (byte)DisplayParametersIndex;
+				base.FieldINFO[0]   = (byte)DisplayParametersIndex;
             }
             else
             {
 				FieldPD[0]	= 2;
 
-				FieldINFO    = new byte[2];
-				FieldINFO[0] = (byte)DisplayParametersIndex;
-				FieldINFO[1] = (byte)DisplayParametersValue;
+				base.FieldINFO    = new byte[2];
+				base.FieldINFO[0] = (byte)DisplayParametersIndex;
+				base.FieldINFO[1] = (byte)DisplayParametersValue;
             }
 
             CalculateFCS();

@@ -9,7 +9,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     {
         public ExecuteAcousticDiffusion()
 		{
-            FieldFT = (byte)NOSBADPROT.FT_EXECUTE;
+            FieldFT = (byte)Message.Type.Execute;
             FieldFC = new byte[] {192};
             FieldPD = new byte[]
             {
@@ -19,7 +19,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 
         public ExecuteAcousticDiffusion(int	AbilitationIN)
         {
-            FieldFT = (byte)NOSBADPROT.FT_EXECUTE;
+            FieldFT = (byte)Message.Type.Execute;
             FieldFC = new byte[] {192};
             FieldPD = new byte[]
             {

@@ -9,7 +9,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     {
         public ExecuteAcousticSignaling()
 		{
-            FieldFT = (byte)NOSBADPROT.FT_EXECUTE;
+            FieldFT = (byte)Message.Type.Execute;
             FieldFC = new byte[] {191};
             FieldPD = new byte[]
             {
@@ -20,7 +20,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         public ExecuteAcousticSignaling(int	IndoorDelayAbilitationIN,
                                         int	OutdoorDelayAbilitationIN)
         {
-            FieldFT = (byte)NOSBADPROT.FT_EXECUTE;
+            FieldFT = (byte)Message.Type.Execute;
             FieldFC = new byte[] {191};
             FieldPD = new byte[]
             {

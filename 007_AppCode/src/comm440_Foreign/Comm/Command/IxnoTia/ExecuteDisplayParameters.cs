@@ -9,7 +9,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     {
         public ExecuteDisplayParameters()
 		{
-            FieldFT = (byte)NOSBADPROT.FT_EXECUTE;
+            FieldFT = (byte)Message.Type.Execute;
             FieldFC = new byte[] { 190 };
             FieldPD = new byte[] 
 		            {
@@ -21,7 +21,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 									    int		DisplayParametersValueIN):
         base()
         {
-            FieldFT = (byte)NOSBADPROT.FT_EXECUTE;
+            FieldFT = (byte)Message.Type.Execute;
             FieldFC = new byte[] { 190 };
             FieldPD = new byte[] 
 		            {

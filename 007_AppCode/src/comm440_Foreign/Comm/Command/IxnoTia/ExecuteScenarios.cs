@@ -9,7 +9,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     {
         public ExecuteScenarios()
 		{
-            FieldFT = (byte)NOSBADPROT.FT_EXECUTE;
+            FieldFT = (byte)Message.Type.Execute;
             FieldFC = new byte[] {179};
             FieldPD = new byte[]
             {
@@ -22,7 +22,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 								int		ZoneBitmaskIN,
 								string	ScenariosNameIN)
         {
-            FieldFT = (byte)NOSBADPROT.FT_EXECUTE;
+            FieldFT = (byte)Message.Type.Execute;
             FieldFC = new byte[] {179};
             FieldPD = new byte[]
             {

@@ -9,7 +9,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     {
         public ExecuteTelephoneLineTestParameters()
 		{
-            FieldFT = (byte)NOSBADPROT.FT_EXECUTE;
+            FieldFT = (byte)Message.Type.Execute;
             FieldFC = new byte[] {197};
             FieldPD = new byte[]
             {
@@ -21,7 +21,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
                                                   int	StartMinuteIN,
                                                   int	FrequencyIN)
         {
-            FieldFT = (byte)NOSBADPROT.FT_EXECUTE;
+            FieldFT = (byte)Message.Type.Execute;
             FieldFC = new byte[] {197};
             FieldPD = new byte[]
             {

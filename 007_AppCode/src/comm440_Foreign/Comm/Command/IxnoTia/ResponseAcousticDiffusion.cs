@@ -9,7 +9,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     {
         public ResponseAcousticDiffusion()
 		{
-            FieldFT = (byte)NOSBADPROT.FT_RESPONSE;
+            FieldFT = (byte)Message.Type.Response;
             FieldFC = new byte[] {192};
             FieldPD = new byte[]
             {
@@ -19,7 +19,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 
         public ResponseAcousticDiffusion(int	AbilitationIN)
         {
-            FieldFT = (byte)NOSBADPROT.FT_RESPONSE;
+            FieldFT = (byte)Message.Type.Response;
             FieldFC = new byte[] {192};
             FieldPD = new byte[]
             {

@@ -9,7 +9,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     {
         public ResponseAcousticSignaling()
 		{
-            FieldFT = (byte)NOSBADPROT.FT_RESPONSE;
+            FieldFT = (byte)Message.Type.Response;
             FieldFC = new byte[] {191};
             FieldPD = new byte[]
             {
@@ -20,7 +20,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         public ResponseAcousticSignaling(int	IndoorDelayAbilitationIN,
                                          int	OutdoorDelayAbilitationIN)
         {
-            FieldFT = (byte)NOSBADPROT.FT_RESPONSE;
+            FieldFT = (byte)Message.Type.Response;
             FieldFC = new byte[] {191};
             FieldPD = new byte[]
             {

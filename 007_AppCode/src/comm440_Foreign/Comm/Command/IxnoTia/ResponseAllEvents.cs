@@ -9,7 +9,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     {
         public ResponseAllEvents()
 		{
-            FieldFT = (byte)NOSBADPROT.FT_RESPONSE;
+            FieldFT = (byte)Message.Type.Response;
             FieldFC = new byte[] {205};
             FieldPD = new byte[]
             {
@@ -19,7 +19,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 
         public ResponseAllEvents(int NumEventsIN)
         {
-            FieldFT = (byte)NOSBADPROT.FT_RESPONSE;
+            FieldFT = (byte)Message.Type.Response;
             FieldFC = new byte[] {205};
             FieldPD = new byte[]
             {

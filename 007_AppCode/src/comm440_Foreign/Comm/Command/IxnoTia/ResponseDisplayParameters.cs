@@ -9,7 +9,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     {
         public ResponseDisplayParameters()
 		{
-            FieldFT = (byte)NOSBADPROT.FT_RESPONSE;
+            FieldFT = (byte)Message.Type.Response;
             FieldFC = new byte[] { 190 };
             FieldPD = new byte[] 
 		            {
@@ -21,7 +21,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 									     int		DisplayParametersValueIN):
         base()
         {
-            FieldFT = (byte)NOSBADPROT.FT_RESPONSE;
+            FieldFT = (byte)Message.Type.Response;
             FieldFC = new byte[] { 190 };
             FieldPD = new byte[] 
 		            {

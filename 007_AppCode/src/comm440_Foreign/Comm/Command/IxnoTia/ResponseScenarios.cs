@@ -9,7 +9,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     {
         public ResponseScenarios()
 		{
-            FieldFT = (byte)NOSBADPROT.FT_RESPONSE;
+            FieldFT = (byte)Message.Type.Response;
             FieldFC = new byte[] {179};
             FieldPD = new byte[]
             {
@@ -22,7 +22,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 								int			ZoneBitmaskIN,
 								string		ScenariosNameIN)
         {
-            FieldFT = (byte)NOSBADPROT.FT_RESPONSE;
+            FieldFT = (byte)Message.Type.Response;
             FieldFC = new byte[] {179};
             FieldPD = new byte[]
             {

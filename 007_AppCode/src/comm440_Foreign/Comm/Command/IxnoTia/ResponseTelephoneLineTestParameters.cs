@@ -9,7 +9,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     {
         public ResponseTelephoneLineTestParameters()
 		{
-            FieldFT = (byte)NOSBADPROT.FT_RESPONSE;
+            FieldFT = (byte)Message.Type.Response;
             FieldFC = new byte[] {197};
             FieldPD = new byte[]
             {
@@ -21,7 +21,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
                                                    int	StartMinuteIN,
                                                    int	FrequencyIN)
         {
-            FieldFT = (byte)NOSBADPROT.FT_RESPONSE;
+            FieldFT = (byte)Message.Type.Response;
             FieldFC = new byte[] {197};
             FieldPD = new byte[]
             {

@@ -61,7 +61,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         }
 
 
-        public override byte[] FieldINFO
+        public new byte[] FieldINFO
         {
             get
             {
@@ -107,37 +107,37 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 
         protected void UpdateFieldINFO()
         {
-            if (FieldFT == (byte)NOSBADPROT.FT_ASK)
+            if (FieldFT == (byte)Message.Type.Ask)
             {
-                FieldINFO		= new byte[1];
+                base.FieldINFO		= new byte[1];
 
-                FieldINFO[0]    = (byte)ScenariosNumber;
+                base.FieldINFO[0]    = (byte)ScenariosNumber;
             }
 			else if (FieldPD.Length > 1)
             {
+				if (ScenariosName != null && ScenariosName.Length > 14)
+				{
+					ScenariosName = ScenariosName.Substring(0, 14);
+				}
 				int length		= 4 + (ScenariosName != null ? ScenariosName.Length * 2 : 0);
 
 				FieldPD[2]      = (byte)length;
 
-                FieldINFO		= new byte[length];
+                base.FieldINFO		= new byte[length];
 
-                FieldINFO[0]    = (byte)ScenariosNumber;
-                FieldINFO[1]    = (byte)Abilitation;
-                FieldINFO[2]    = (byte)ZoneBitmask;
+                base.FieldINFO[0]    = (byte)ScenariosNumber;
+                base.FieldINFO[1]    = (byte)Abilitation;
+                base.FieldINFO[2]    = (byte)ZoneBitmask;
 
                 if (ScenariosName != null)
                 {
-                    FieldINFO[3]    = (byte)ScenariosName.Length;
-					if (ScenariosName.Length > 14)
-					{
-						ScenariosName = ScenariosName.Substring(0, 14);
-					}
-                    System.Text.Encoding.Unicode.GetBytes(ScenariosName, 0, ScenariosName.Length, FieldINFO, 4);
-                    for (int i = 4; i < FieldINFO.Length; i += 2)
+                    base.FieldINFO[3]    = (byte)ScenariosName.Length;
+                    System.Text.Encoding.Unicode.GetBytes(ScenariosName, 0, ScenariosName.Length, base.FieldINFO, 4);
+                    for (int i = 4; i < base.FieldINFO.Length; i += 2)
                     {
-                        byte bByte          = FieldINFO[i];
-                        FieldINFO[i]		= FieldINFO[i + 1];
-                        FieldINFO[i+1]      = bByte;
+                        byte bByte          = base.FieldINFO[i];
+                        base.FieldINFO[i]		= base.FieldINFO[i + 1];
+                        base.FieldINFO[i+1]      = bByte;
                     }
                 }
             }

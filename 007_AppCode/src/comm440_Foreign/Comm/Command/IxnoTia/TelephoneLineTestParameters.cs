@@ -57,7 +57,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         }
 
 
-        public override byte[] FieldINFO
+        public new byte[] FieldINFO
         {
             get
             {
@@ -89,15 +89,15 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 
         protected void UpdateFieldINFO()
         {
-            if (FieldFT != (byte)NOSBADPROT.FT_ASK)
+            if (FieldFT != (byte)Message.Type.Ask)
             {
 				FieldPD[0]		= 3;
 
-				FieldINFO		= new byte[3];
+				base.FieldINFO		= new byte[3];
 
-				FieldINFO[0]	= (byte)StartHour;
-				FieldINFO[1]	= (byte)StartMinute;
-				FieldINFO[2]	= (byte)Frequency;
+				base.FieldINFO[0]	= (byte)StartHour;
+				base.FieldINFO[1]	= (byte)StartMinute;
+				base.FieldINFO[2]	= (byte)Frequency;
             }
 
             CalculateFCS();

@@ -53,7 +53,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         }
 
 
-        public override byte[] FieldINFO
+        public new byte[] FieldINFO
         {
             get
             {
@@ -91,35 +91,35 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 
         protected void UpdateFieldINFO()
         {
-            if (FieldFT == (byte)NOSBADPROT.FT_ASK)
+            if (FieldFT == (byte)Message.Type.Ask)
             {
-                FieldINFO		= new byte[1];
+                base.FieldINFO		= new byte[1];
 
-                FieldINFO[0]    = (byte)ZoneNumber;
+                base.FieldINFO[0]    = (byte)ZoneNumber;
             }
 			else if (FieldPD.Length > 1)
             {
+				if (ZoneName != null && ZoneName.Length > 14)
+				{
+					ZoneName = ZoneName.Substring(0, 14);
+				}
 				int length		= 2 + (ZoneName != null ? ZoneName.Length * 2 : 0);
 
 				FieldPD[2]      = (byte)length;
 
-                FieldINFO		= new byte[length];
+                base.FieldINFO		= new byte[length];
 
-                FieldINFO[0]    = (byte)ZoneNumber;
+                base.FieldINFO[0]    = (byte)ZoneNumber;
 
                 if (ZoneName != null)
                 {
-                    FieldINFO[1]    = (byte)ZoneName.Length;
-					if (ZoneName.Length > 14)
-					{
-						ZoneName = ZoneName.Substring(0, 14);
-					}
-                    System.Text.Encoding.Unicode.GetBytes(ZoneName, 0, ZoneName.Length, FieldINFO, 2);
-                    for (int i = 2; i < FieldINFO.Length; i += 2)
+                    base.FieldINFO[1]    = (byte)ZoneName.Length;
+                    System.Text.Encoding.Unicode.GetBytes(ZoneName, 0, ZoneName.Length, base.FieldINFO, 2);
+                    for (int i = 2; i < base.FieldINFO.Length; i += 2)
                     {
-                        byte bByte          = FieldINFO[i];
-                        FieldINFO[i]		= FieldINFO[i + 1];
-                        FieldINFO[i+1]      = bByte;
+                        byte bByte          = base.FieldINFO[i];
+                        base.FieldINFO[i]		= base.FieldINFO[i + 1];
+                        base.FieldINFO[i+1]      = bByte;
                     }
                 }
             }

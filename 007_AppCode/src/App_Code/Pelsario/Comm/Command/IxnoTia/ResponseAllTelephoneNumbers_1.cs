@@ -36,7 +36,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 
         public IMessage Clone()
         {
-            return new ResponseAllTelephoneNumbers(base.AllTelephoneNumbersData);
+            return new ResponseAllTelephoneNumbers_1(base.AllTelephoneNumbersData);
         }
 
         public string ToString()

@@ -36,7 +36,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 
         public IMessage Clone()
         {
-            return new ResponseAllTelephoneNumbers(base.AllTelephoneNumbersData);
+            return new ResponseAllTelephoneNumbers_4(base.AllTelephoneNumbersData);
         }
 
         public string ToString()

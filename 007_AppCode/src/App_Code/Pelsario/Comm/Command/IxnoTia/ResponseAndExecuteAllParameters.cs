@@ -69,7 +69,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
                 if (base.FieldINFO != null)
                 {
                     byte[] dst = new byte[base.FieldINFO.Length - 2];
-                    Buffer.BlockCopy(base.FieldINFO, 2, dst, 0, base.FieldINFO.Length - 2);
+                    System.Buffer.BlockCopy(base.FieldINFO, 2, dst, 0, base.FieldINFO.Length - 2);
                     return dst;
                 }
                 return null;
@@ -89,7 +89,8 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
                 if ((value != null) && (value.Length >= 2))
                 {
                     byte[] dst = new byte[value.Length - 2];
-                    Buffer.BlockCopy(value, 2, dst, 0, value.Length - 2);
+                    System.Buffer.BlockCopy(value, 2, dst, 0, value.Length - 2);
+                    this.lcAllParametersData = dst;
                 }
             }
         }

@@ -115,7 +115,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
                 {
                     int index;
                     byte[] dst = new byte[value.Length];
-                    Buffer.BlockCopy(value, 0, dst, 0, value.Length);
+                    System.Buffer.BlockCopy(value, 0, dst, 0, value.Length);
                     this.KeyCodeNameNumber = dst[0];
                     if (dst.Length > 5)
                     {

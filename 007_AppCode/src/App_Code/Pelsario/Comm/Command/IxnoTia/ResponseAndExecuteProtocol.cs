@@ -68,7 +68,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
                 if ((value != null) && (value.Length >= 1))
                 {
                     byte[] dst = new byte[value.Length];
-                    Buffer.BlockCopy(value, 0, dst, 0, value.Length);
+                    System.Buffer.BlockCopy(value, 0, dst, 0, value.Length);
                     this.ProtocolIndex = dst[0];
                 }
             }
