@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using Nit.Pelsario.Comm.SessionManager;
 using System.Collections;
-using Nit.Pelsario.Comm.Core.Core;
 
 namespace Nit.Pelsario.Comm.MacroManager
 {
@@ -29,7 +28,7 @@ namespace Nit.Pelsario.Comm.MacroManager
 			{
 				internalSession = new Session("InternalSession");
 				foreach (SessionItem item in messageQueue)
-					internalSession.AddCommand(item.Message, item.Direction);
+					internalSession.AddCommand(item.Message, item.Direction).Validate = item.Validate;
 				internalSession.OnInternalSessionResult += new Session.OnInternalSessionResultEventHandler(internalSession_OnInternalSessionResult);
 				internalSession.OnInternalSessionError += new Session.OnInternalSessionErrorEventHandler(internalSession_OnInternalSessionError);
 				internalSession.Execute();
@@ -98,6 +97,7 @@ namespace Nit.Pelsario.Comm.MacroManager
 			foreach (SessionItem it in session.CommandsQueue)
 			{
 				item = new SessionItem(it.Message.Clone(), it.Direction);
+				item.Validate = it.Validate;
 				messageQueue.Enqueue(item);
 			}
 		}

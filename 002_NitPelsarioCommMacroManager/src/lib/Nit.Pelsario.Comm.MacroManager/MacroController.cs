@@ -1,7 +1,6 @@
 using System;
 using Nit.Pelsario.Comm.SessionManager;
 using System.Runtime.InteropServices;
-using Nit.Pelsario.Comm.Core.Core;
 
 namespace Nit.Pelsario.Comm.MacroManager
 {

@@ -161,7 +161,7 @@ namespace Nit.Pelsario.Comm.SessionManager
             try
             {
                 // Check if the message is a Nack, so the session has to be terminated.
-                if (messageReceived.ToString().IndexOf("ExecuteNack") >= 0)
+                if (((IMessage)messageReceived).ToString().IndexOf("ExecuteNack") >= 0)
                 {
                     // Fire event result
                     if (OnInternalSessionResult != null)
@@ -173,7 +173,7 @@ namespace Nit.Pelsario.Comm.SessionManager
                 }
 
                 // Check if the message is a Ack
-                if (messageReceived.ToString().IndexOf("ExecuteAck") >= 0)
+                if (((IMessage)messageReceived).ToString().IndexOf("ExecuteAck") >= 0)
                 {
                     // Ack received on the second loop
                     // verify if there's Commands to execute
@@ -230,25 +230,31 @@ namespace Nit.Pelsario.Comm.SessionManager
                     else
                         isFine = true;
                 }
+                else
+                    isFine = true;
 
                 if (isFine)
                 {
                     // Session ERROR: the message sequence is wrong, close the session
                     if (OnInternalSessionError != null)
                         OnInternalSessionError(Core.Core.Error.ParseMessageFail);
+
+                    core.OnDataReceived -= new Core.Core.OnDataReceivedEventHandler(core_OnDataReceived);
+                    core.OnError -= new Core.Core.OnErrorEventHandler(core_OnError);
                 }
                 else
                 {
                     // Remove the expected command from the queue
-                    Message command = (Message)messageQueue.Dequeue().Message;
+                    SessionItem expected = messageQueue.Dequeue();
+                    Message command;
                     responseSession.AddCommand((Message)messageReceived, SessionItem.DirectionType.Input);
 
                     bool validate = true;
 
                     // First update the session (if validate event is not null)
-                    if (responseSession.messageQueue.Peek().Validate != null)
+                    if (expected.Validate != null)
                     {
-                        if(!responseSession.messageQueue.Peek().Validate(responseSession))
+                        if(!expected.Validate(responseSession))
                             validate = false;
                     }
 
@@ -350,7 +356,7 @@ namespace Nit.Pelsario.Comm.SessionManager
             try
             {
                 Message message = (Message)CommandController.CommandsList[messageType].Clone();
-                sessionItem = new SessionItem(message.Clone(), direction);
+                sessionItem = new SessionItem(((IMessage)message).Clone(), direction);
                 messageQueue.Enqueue(sessionItem);
                 return sessionItem;
             }
