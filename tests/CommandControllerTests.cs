@@ -4,6 +4,9 @@ using Nit.Pelsario.Comm.Command;
 using Nit.Pelsario.Comm.CommandManager;
 using Xunit;
 
+// Register changes the one static registry that every TryParse reads: no test runs beside another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class CommandControllerTests
 {
 	// A panel's own command as 007 writes them: any Message with a command code the core does not use.

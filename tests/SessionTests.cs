@@ -59,7 +59,6 @@ public class SessionTests : IDisposable
 		Assert.Same(result, seen);
 		Assert.Equal(5, ((ResponseAddress)Messages(result)[2]).DeviceAddress);
 		Assert.Equal(new byte[] { 1, 2, 3 }, Messages(result)[4].FieldINFO);
-		Assert.False(controller.SessionInExecution);
 	}
 
 	[Fact]

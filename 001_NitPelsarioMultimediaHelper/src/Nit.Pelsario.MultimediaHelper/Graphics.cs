@@ -198,8 +198,8 @@ namespace Nit.Pelsario.MultimediaHelper
                     if (maxByteToSend > 0)
                     {
                         buffer = maxByteToSend;
-                        core.SendBlockedMessage(nfz[0], maxByteToSend);
                         nfzToSend--;
+                        core.SendBlockedMessage(nfz[0], maxByteToSend);
                     }
                 }
             }
