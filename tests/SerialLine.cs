@@ -17,6 +17,8 @@ public class SerialLine : IDisposable
 	public const byte NoisyCode = 0x67;
 	public const string ConfigXml = "<SerialConfiguration><BaudRate>115200</BaudRate><AnswerTimeout>500</AnswerTimeout></SerialConfiguration>";
 	public readonly string Port;
+	// the repository's root folder (above the test binaries)
+	public static readonly string Root = FindRoot(AppDomain.CurrentDomain.BaseDirectory);
 	readonly string dir;
 	readonly Process socat, panel;
 
@@ -25,10 +27,7 @@ public class SerialLine : IDisposable
 		string preload = Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "";
 		if (!preload.Contains("libptymodem.so"))
 			throw new InvalidOperationException("run the tests with LD_PRELOAD=<repo>/stubs/libptymodem.so (see README)");
-		string stubs = AppDomain.CurrentDomain.BaseDirectory;
-		while (!File.Exists(Path.Combine(stubs, "stubs", "panel.py")))
-			stubs = Path.GetDirectoryName(stubs.TrimEnd('/'));
-		stubs = Path.Combine(stubs, "stubs");
+		string stubs = Path.Combine(Root, "stubs");
 		dir = Path.Combine(Path.GetTempPath(), "pelsario-line-" + Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(dir);
 		Port = Path.Combine(dir, "pc");
@@ -40,6 +39,13 @@ public class SerialLine : IDisposable
 		var ready = panel.StandardOutput.ReadLineAsync();
 		if (!ready.Wait(5000) || ready.Result == null)
 			throw new InvalidOperationException("the panel stand-in did not start");
+	}
+
+	static string FindRoot(string dir)
+	{
+		while (!File.Exists(Path.Combine(dir, "stubs", "panel.py")))
+			dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+		return dir;
 	}
 
 	static Process Start(string file, string args)

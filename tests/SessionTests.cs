@@ -100,10 +100,7 @@ public class SessionTests : IDisposable
 	[Fact]
 	public void XmlSessionRuns()
 	{
-		string dir = AppDomain.CurrentDomain.BaseDirectory;
-		while (!File.Exists(Path.Combine(dir, "example", "session.xml")))
-			dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-		Session s = controller.CreateSessionFromXml(File.ReadAllText(Path.Combine(dir, "example", "session.xml")));
+		Session s = controller.CreateSessionFromXml(File.ReadAllText(Path.Combine(SerialLine.Root, "example", "session.xml")));
 		Assert.Equal("SetAndAskTime", s.Name);
 		Assert.True(controller.Execute(s));
 		Session result = End<Session>();
