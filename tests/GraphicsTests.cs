@@ -57,9 +57,10 @@ public class GraphicsTests : IDisposable
 	}
 
 	[Fact]
-	public void OtherExtensionGivesNull()
+	public void OtherExtensionGivesNullAndAFileThatCannotBeReadThrows()
 	{
 		Assert.Null(new Graphics().GetExecuteFontCharMessagesFromNFZ(Path.Combine(dir, "font.txt")));
+		Assert.Throws<FileNotFoundException>(() => new Graphics().GetExecuteFontCharMessagesFromNFZ(Path.Combine(dir, "missing.nfz")));
 	}
 
 	[Theory]

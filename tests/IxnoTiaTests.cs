@@ -75,6 +75,23 @@ public class IxnoTiaTests
 	}
 
 	[Fact]
+	public void ClonesKeepTheIndexOrInfoTheyHold()
+	{
+		IMessage zone = new ResponseZoneEmpty(), peripheric = new ResponsePeriphericsEmpty();
+		zone.FieldINFO = new byte[] { 9 };
+		peripheric.FieldINFO = new byte[] { 7 };
+		foreach (IMessage message in new IMessage[] { new AskManutentionPassword(3), new AskTelephonJollyNumber(3),
+			new AskDisplayParameters(3), new AskKeyCodeName(3), new AskZone(3), new AskVersionDevice(3), new AskAutomation(3),
+			new AskPassword(3), new AskScenarios(3), new AskOpenFilters(3), new AskKeyCodeLimitations(3), new AskTelephonicCommand(3),
+			new AskTelephonNumber(3), new AskPeripherics(3), new AskCallingStructure(3), zone, peripheric })
+		{
+			IMessage clone = message.Clone();
+			Assert.IsType(message.GetType(), clone);
+			Assert.Equal(message.ToByteArray(), clone.ToByteArray());
+		}
+	}
+
+	[Fact]
 	public void AResponseHoldingDataTakesANewlyReceivedInfo()
 	{
 		byte[] info = { 0, 13, 7, 8, 9 };

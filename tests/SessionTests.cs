@@ -73,6 +73,25 @@ public class SessionTests : IDisposable
 	}
 
 	[Fact]
+	public void SessionOrMacroThatCannotStartLeavesItsControllerFree()
+	{
+		Session s = controller.CreateSession("closed core");
+		s.AddCommand(new ExecuteLanguage(1), Out);
+		var macros = new MacroController();
+		macros.OnMacroResult += ends.Add;
+		Macro macro = macros.CreateMacro("closed core");
+		macro.AddSession(s);
+		core.Close();
+		Assert.False(controller.Execute(s));
+		Assert.False(macros.Execute(macro));
+		Assert.True(core.Open(line.Port, false));
+		Assert.True(controller.Execute(s));
+		Assert.Equal("ExecuteLanguage", Names(End<Session>()));
+		Assert.True(macros.Execute(macro));
+		Assert.Equal("ExecuteLanguage", Names(End<Session>()));
+	}
+
+	[Fact]
 	public void WrongOrUnexpectedAnswerEndsInParseMessageFail()
 	{
 		Session wrong = controller.CreateSession("wrong");

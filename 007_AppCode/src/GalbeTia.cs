@@ -237,7 +237,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
                 base(sn) {
         }
         public IMessage Clone() {
-            return new AskTelephonNumber();
+            return new AskTelephonNumber(this.TelephonNumberIndex);
         }
         public string ToString() {
             return "AskTelephonNumber";
@@ -455,7 +455,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
                 base(sn) {
         }
         public IMessage Clone() {
-            return new AskPeripherics();
+            return new AskPeripherics(this.PeriphericsNumber);
         }
         public string ToString() {
             return "AskPeripherics";
@@ -558,7 +558,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
                 base(sn) {
         }
         public IMessage Clone() {
-            return new ResponsePeriphericsEmpty();
+            return new ResponsePeriphericsEmpty(this);
         }
         public string ToString() {
             return "ResponsePeriphericsEmpty";
@@ -842,7 +842,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
                 base(sn) {
         }
         public IMessage Clone() {
-            return new AskCallingStructure();
+            return new AskCallingStructure(this.CallingStructureType);
         }
         public string ToString() {
             return "AskCallingStructure";

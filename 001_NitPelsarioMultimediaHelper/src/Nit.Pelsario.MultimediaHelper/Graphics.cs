@@ -241,7 +241,7 @@ namespace Nit.Pelsario.MultimediaHelper
             }
             catch (Exception)
             {
-                return null;
+                throw;
             }
             finally 
             {

@@ -29,6 +29,7 @@ namespace Nit.Pelsario.MultimediaLib
                     MemoryStream imageStream = new MemoryStream();
                     using (Stream entryStream = entry.Open())
                         entryStream.CopyTo(imageStream);
+                    imageStream.Position = 0;
                     using (Image image = Image.FromStream(imageStream))
                         font.OriginalImage = new Bitmap(image);
                     font.ByteArray = getBWArray((Bitmap)font.OriginalImage);

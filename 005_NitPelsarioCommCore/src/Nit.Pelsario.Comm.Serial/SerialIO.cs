@@ -186,7 +186,8 @@ namespace Nit.Pelsario.Comm.Serial
 				}
 				catch
 				{
-					break;
+					// lettura fallita (porta persa, errore di I/O): il thread resta, la risposta attesa scade con RXTimeout
+					Thread.Sleep(port.ReadTimeout);
 				}
 				MessageDataStruct message;
 				while (running && CutFrame(out message))

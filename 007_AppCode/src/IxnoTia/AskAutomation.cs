@@ -45,7 +45,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         /// <returns>AskAutomation object</returns>
         public IMessage Clone()
         {
-            return new AskAutomation();
+            return new AskAutomation(this.AutomationNumber);
         }
 
         /// <summary>

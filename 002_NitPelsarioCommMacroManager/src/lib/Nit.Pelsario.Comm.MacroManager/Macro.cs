@@ -31,7 +31,8 @@ namespace Nit.Pelsario.Comm.MacroManager
 					internalSession.AddCommand(item.Message, item.Direction).Validate = item.Validate;
 				internalSession.OnInternalSessionResult += new Session.OnInternalSessionResultEventHandler(internalSession_OnInternalSessionResult);
 				internalSession.OnInternalSessionError += new Session.OnInternalSessionErrorEventHandler(internalSession_OnInternalSessionError);
-				internalSession.Execute();
+				if (!internalSession.Execute())
+					return false;
 			}
 			catch (Exception ex)
 			{

@@ -40,7 +40,23 @@ namespace Nit.Pelsario.Comm.MacroManager
 				macro.OnInternalMacroResult += new Macro.OnInternalMacroResultEventHandler(macro_OnInternalMacroResult);
 				macro.OnInternalMacroError += new Macro.OnInternalMacroErrorEventHandler(macro_OnInternalMacroError);
 				macroObjInExecution = macro;
-				return macro.Execute();
+				bool started = false;
+				try
+				{
+					started = macro.Execute();
+					return started;
+				}
+				finally
+				{
+					// a macro that did not start leaves the controller free
+					if (!started)
+					{
+						macroInExecution = false;
+						macro.OnInternalMacroResult -= new Macro.OnInternalMacroResultEventHandler(macro_OnInternalMacroResult);
+						macro.OnInternalMacroError -= new Macro.OnInternalMacroErrorEventHandler(macro_OnInternalMacroError);
+						macroObjInExecution = null;
+					}
+				}
 			}
 			else
 				throw new Exception("Another macro is already running");

@@ -297,8 +297,23 @@ namespace Nit.Pelsario.Comm.SessionManager
                 // Set result session
                 sessionObjInExecution = session;
 
-                // Execute the session
-                return session.Execute();
+                // Execute the session; one that did not start leaves the controller free
+                bool started = false;
+                try
+                {
+                    started = session.Execute();
+                    return started;
+                }
+                finally
+                {
+                    if (!started)
+                    {
+                        sessionInExecution = false;
+                        session.OnInternalSessionResult -= new Session.OnInternalSessionResultEventHandler(session_OnInternalSessionResult);
+                        session.OnInternalSessionError -= new Session.OnInternalSessionErrorEventHandler(session_OnInternalSessionError);
+                        sessionObjInExecution = null;
+                    }
+                }
             }
             else
             {

@@ -44,7 +44,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// <returns></returns>
 		public IMessage Clone()
 		{
-			return new AskOpenFilters();
+			return new AskOpenFilters(this.OpenFiltersNumber);
 		}
 		/// <summary>
 		/// ToString.

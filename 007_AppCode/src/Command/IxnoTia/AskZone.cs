@@ -44,7 +44,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// <returns></returns>
 		public IMessage Clone()
 		{
-			return new AskZone();
+			return new AskZone(ZoneNumber);
 		}
 		/// <summary>
 		/// ToString.

@@ -44,7 +44,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// <returns></returns>
 		public IMessage Clone()
 		{
-			return new ResponseZoneEmpty(ZoneNumber,ZoneName);
+			return new ResponseZoneEmpty(this);
 		}
 		/// <summary>
 		/// ToString.

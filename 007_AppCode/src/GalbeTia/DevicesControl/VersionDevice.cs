@@ -119,7 +119,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		
 		public new IMessage	Clone()
 		{
-			return new AskVersionDevice();
+			return new AskVersionDevice( PeriphericNumber );
 		}
 
 		public new string ToString()

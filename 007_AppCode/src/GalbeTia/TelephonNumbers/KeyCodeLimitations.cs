@@ -154,7 +154,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		
 		public new IMessage	Clone()
 		{
-			return new AskKeyCodeLimitations();
+			return new AskKeyCodeLimitations( KeyCodeNumber );
 		}
 
 		public new string ToString()

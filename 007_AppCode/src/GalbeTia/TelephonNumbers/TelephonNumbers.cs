@@ -146,7 +146,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
 		 private AskTelephonJollyNumber( TelephonJollyNumber sn ) : base( sn ) {
 		}
 		new public IMessage	Clone() {
-			return new AskTelephonJollyNumber();
+			return new AskTelephonJollyNumber( TelephonNumberIndex );
 		}
 		new public string ToString() {
 			return "AskTelephonJollyNumber";

@@ -44,7 +44,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         /// <returns>AskPassword object</returns>
         public IMessage Clone()
         {
-            return new AskPassword();
+            return new AskPassword(this.UserPasswordIndex);
         }
 
         /// <summary>

@@ -36,7 +36,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 
         public new IMessage Clone()
         {
-            return new AskDisplayParameters();
+            return new AskDisplayParameters(DisplayParametersIndex);
         }
 
         public override string ToString()

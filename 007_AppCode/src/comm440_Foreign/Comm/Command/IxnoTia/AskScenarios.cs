@@ -35,7 +35,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 
         public new IMessage Clone()
         {
-            return new AskScenarios();
+            return new AskScenarios(ScenariosNumber);
         }
 
         public override string ToString()

@@ -36,7 +36,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 
         public IMessage Clone()
         {
-            return new AskKeyCodeName();
+            return new AskKeyCodeName(base.KeyCodeNameNumber);
         }
 
         public string ToString()
