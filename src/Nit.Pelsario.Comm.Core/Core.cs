@@ -102,7 +102,7 @@ namespace Nit.Pelsario.Comm.Core
 		[ComVisible(false)]
 		private bool logging = false;
 		[ComVisible(false)]
-		private IMessage lastSendedMessage = new Message();
+		private IMessage lastSentMessage = new Message();
 		[ComVisible(false)]
 		private bool isOneBlockedMessage = false;
 		#endregion
@@ -170,13 +170,13 @@ namespace Nit.Pelsario.Comm.Core
 						blockedMessages[blockedMessages.Length - blockedMessageCount]).FieldINFO;
 					messageData.fieldFCS=((Nit.Pelsario.Comm.Command.Message)
 						blockedMessages[blockedMessages.Length - blockedMessageCount]).FieldFCS;
-					lastSendedMessage = (Nit.Pelsario.Comm.Command.Message)blockedMessages[blockedMessages.Length - blockedMessageCount].Clone();
+					lastSentMessage = (Nit.Pelsario.Comm.Command.Message)blockedMessages[blockedMessages.Length - blockedMessageCount].Clone();
 					blockedMessageCount--;
 					_waitAnswer = false;
 					_armTimeout = true;
 					serialDevice.Write(messageData, false, true, false, false);
 					if (OnDataSendedEvent != null)
-					    OnDataSendedEvent(lastSendedMessage);
+					    OnDataSendedEvent(lastSentMessage);
 					sendRetryCountInternal = 1;
 
 				}
@@ -269,7 +269,7 @@ namespace Nit.Pelsario.Comm.Core
 				Monitor.Enter(coreLock);
 				bool b = serialDevice.Write(messageData, waitAnswer, armTimeout, false, false);
 				if (OnDataSendedEvent!=null)
-					OnDataSendedEvent(lastSendedMessage);
+					OnDataSendedEvent(lastSentMessage);
 				return b;
 			}
 			catch
@@ -318,7 +318,7 @@ namespace Nit.Pelsario.Comm.Core
 					_waitAnswer = waitAnswer;
 					_armTimeout=armTimeout;
 					_ret=serialDevice.Write(messageData, waitAnswer, armTimeout, false, false);
-					lastSendedMessage = (IMessage)((IMessage)message).Clone();
+					lastSentMessage = (IMessage)((IMessage)message).Clone();
 					if (OnDataSendedEvent != null)
 						OnDataSendedEvent((Message)message);
 
@@ -380,9 +380,9 @@ namespace Nit.Pelsario.Comm.Core
 						_waitAnswer = waitAnswer;
 						_armTimeout=armTimeout;
 						bool _ret = serialDevice.Write(messageData, waitAnswer, armTimeout, false, false);
-						lastSendedMessage = (IMessage)((Message)blockedMessages[0]).Clone();
+						lastSentMessage = (IMessage)((Message)blockedMessages[0]).Clone();
 						if (OnDataSendedEvent != null)
-							OnDataSendedEvent(lastSendedMessage);
+							OnDataSendedEvent(lastSentMessage);
 
 						return _ret;
 					}
@@ -439,19 +439,19 @@ namespace Nit.Pelsario.Comm.Core
 			#region Calcolo del numero di messaggi necessari
 			int rem;
 			int blockMessageCount = Math.DivRem(lenFieldINFO, maxByteToSend - overhead, out rem);
-			List<int> lastToAdd = null;
+			List<int> blockInfoLengths = null;
 			if(rem>0)
 				blockMessageCount++;
 			
-			lastToAdd = new List<int>(blockMessageCount);
+			blockInfoLengths = new List<int>(blockMessageCount);
 			for (int i = 0; i < blockMessageCount-1; i++)
 			{
-				lastToAdd.Add(maxByteToSend-overhead);
+				blockInfoLengths.Add(maxByteToSend-overhead);
 			}
 			if(rem>0)
-				lastToAdd.Add(rem);
+				blockInfoLengths.Add(rem);
 			else
-				lastToAdd.Add(maxByteToSend - overhead);
+				blockInfoLengths.Add(maxByteToSend - overhead);
 
 			#endregion
 
@@ -463,7 +463,7 @@ namespace Nit.Pelsario.Comm.Core
 				Message m = new Message();
 				m.FieldFT = ((Nit.Pelsario.Comm.Command.IParse)(completeMessage)).FieldFT;// l'original FT
 				m.FieldFC = ((Nit.Pelsario.Comm.Command.IParse)(completeMessage)).FieldFC;
-				m.FieldINFO = new byte[lastToAdd[iBlock]];
+				m.FieldINFO = new byte[blockInfoLengths[iBlock]];
 				m.FieldPD = new byte[5];
 				m.FieldPD[0] = (byte)(0x10 + (byte)pField);//pField Fisso
 				
@@ -473,12 +473,12 @@ namespace Nit.Pelsario.Comm.Core
 				m.FieldPD[2] = (byte)(remainingMessage & 0x00FF);
 
 				//Il parametro N: lunghezza del campo INFO Variabile
-				int n = lastToAdd[iBlock];
+				int n = blockInfoLengths[iBlock];
 				m.FieldPD[3] = (byte)(((n & 0xFF00) >> 8));
 				m.FieldPD[4] = (byte)(n & 0x00FF);
 
 				//Assegno il campo INFO corretto
-				for (int i = 0; i < lastToAdd[iBlock]; i++)
+				for (int i = 0; i < blockInfoLengths[iBlock]; i++)
 				{
 					int actual = iMaster;
 					m.FieldINFO[i] = completeMessage.FieldINFO[actual];
