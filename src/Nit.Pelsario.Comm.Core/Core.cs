@@ -318,7 +318,7 @@ namespace Nit.Pelsario.Comm.Core
 					_waitAnswer = waitAnswer;
 					_armTimeout=armTimeout;
 					_ret=serialDevice.Write(messageData, waitAnswer, armTimeout, false, false);
-					lastSentMessage = (IMessage)((IMessage)message).Clone();
+					lastSentMessage = ((IMessage)message).Clone();
 					if (OnDataSendedEvent != null)
 						OnDataSendedEvent((Message)message);
 
@@ -380,7 +380,7 @@ namespace Nit.Pelsario.Comm.Core
 						_waitAnswer = waitAnswer;
 						_armTimeout=armTimeout;
 						bool _ret = serialDevice.Write(messageData, waitAnswer, armTimeout, false, false);
-						lastSentMessage = (IMessage)((Message)blockedMessages[0]).Clone();
+						lastSentMessage = ((Message)blockedMessages[0]).Clone();
 						if (OnDataSendedEvent != null)
 							OnDataSendedEvent(lastSentMessage);
 
@@ -419,7 +419,7 @@ namespace Nit.Pelsario.Comm.Core
 			//Lunghezza del campo INFO del completeMessage (Spec Apertura Seriale pag.34)
 			//Definiamo l'OVERHEAD del messaggio come:
 			// campo FT + campo FC + 5BYTE DEL CAMPO PD + 2 BYTE FCS
-			int overhead = 1 + ((Nit.Pelsario.Comm.Command.IParse)(completeMessage)).FieldFC.Length + 5 + 2;
+			int overhead = 1 + completeMessage.FieldFC.Length + 5 + 2;
 			if (maxByteToSend <= overhead)
 				throw new Exception("It's impossible to send message for the buffer = " + maxByteToSend + ". The buffer can not equal or smaller of 10 byte.");
 						
@@ -435,7 +435,7 @@ namespace Nit.Pelsario.Comm.Core
 			//Prelevo la prima parte del campo PD,(il secondo byte)
 			//SPEC API[pag 31]: P = 0 per un messaggio di testa  P = 1 per un messaggio 
 			//di corpo  P = 2 per un messaggio di coda  P = 3 reservered, only for local communication
-			byte pField = ((Nit.Pelsario.Comm.Command.IParse)(completeMessage)).FieldPD[0];
+			byte pField = completeMessage.FieldPD[0];
 			#region Calcolo del numero di messaggi necessari
 			int rem;
 			int blockMessageCount = Math.DivRem(lenFieldINFO, maxByteToSend - overhead, out rem);
@@ -461,11 +461,11 @@ namespace Nit.Pelsario.Comm.Core
 			for (int iBlock = 0; iBlock < blockMessageCount; iBlock++)
 			{
 				Message m = new Message();
-				m.FieldFT = ((Nit.Pelsario.Comm.Command.IParse)(completeMessage)).FieldFT;// l'original FT
-				m.FieldFC = ((Nit.Pelsario.Comm.Command.IParse)(completeMessage)).FieldFC;
+				m.FieldFT = completeMessage.FieldFT;// l'original FT
+				m.FieldFC = completeMessage.FieldFC;
 				m.FieldINFO = new byte[blockInfoLengths[iBlock]];
 				m.FieldPD = new byte[5];
-				m.FieldPD[0] = (byte)(0x10 + (byte)pField);//pField Fisso
+				m.FieldPD[0] = (byte)(0x10 + pField);//pField Fisso
 				
 				//mPresenta il numero di messaggi rimanenti da processare dal messaggio di testa Fisso
 				int remainingMessage = blockMessageCount - iBlock;
@@ -480,8 +480,7 @@ namespace Nit.Pelsario.Comm.Core
 				//Assegno il campo INFO corretto
 				for (int i = 0; i < blockInfoLengths[iBlock]; i++)
 				{
-					int actual = iMaster;
-					m.FieldINFO[i] = completeMessage.FieldINFO[actual];
+					m.FieldINFO[i] = completeMessage.FieldINFO[iMaster];
 					iMaster++;
 				}
 
