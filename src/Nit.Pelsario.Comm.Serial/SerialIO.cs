@@ -4,6 +4,7 @@ using System.IO.Ports;
 using System.Threading;
 using System.Runtime.InteropServices;
 using System.Xml;
+using Nit.Pelsario.Comm.Command;
 
 namespace Nit.Pelsario.Comm.Serial
 {
@@ -219,7 +220,7 @@ namespace Nit.Pelsario.Comm.Serial
 		{
 			message = new MessageDataStruct();
 			// un byte che non è un tipo di trama (Execute, Ask, Response) non può iniziarne una
-			while (received.Count > 0 && (received[0] < 0x7D || received[0] > 0x7F))
+			while (received.Count > 0 && (received[0] < Message.EXECUTE || received[0] > Message.RESPONSE))
 				received.RemoveAt(0);
 			if (received.Count < 3)
 				return false;
