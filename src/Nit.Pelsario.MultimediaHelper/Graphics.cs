@@ -37,7 +37,7 @@ namespace Nit.Pelsario.MultimediaHelper
         [ComVisible(false)]
         private Core core = null;
         [ComVisible(false)]
-        private Int32 buffer = 0;
+        private Int32 maxBlockSize = 0;
 
         private OnNFZBlockedMessagesEndSendingEventHandler m_OnNFZBlockedMessagesEndSendingEventHandler;
         [DispId(5)]
@@ -80,25 +80,25 @@ namespace Nit.Pelsario.MultimediaHelper
                 {
                     srcNFZStream.Position = 0;
                     Nit.Pelsario.MultimediaLib.ImageConverter converter = new Nit.Pelsario.MultimediaLib.ImageConverter();
-                    List<GraphicFont> nfz = converter.GetGraphicObjectsFromNFZ(srcNFZStream);
-                    if ((nfz != null) && (nfz.Count > 0))
+                    List<GraphicFont> fonts = converter.GetGraphicObjectsFromNFZ(srcNFZStream);
+                    if ((fonts != null) && (fonts.Count > 0))
                     {
                         messages = new List<IMessage>();
-                        for (Int32 c = 0; c < nfz.Count; c++)
+                        for (Int32 c = 0; c < fonts.Count; c++)
                         {
                             byte[] dataFontName = null;
-                            if (isHexString(nfz[c].UnicodeName))
+                            if (isHexString(fonts[c].UnicodeName))
                             {
-                                dataFontName = (byte[])stringToBytes(nfz[c].UnicodeName);
+                                dataFontName = (byte[])stringToBytes(fonts[c].UnicodeName);
                             }
                             else
-                                throw new Exception(String.Format("{0}: '{1}' {2}.", "The font name", nfz[c].UnicodeName, "is not in unicode codification"));
+                                throw new Exception(String.Format("{0}: '{1}' {2}.", "The font name", fonts[c].UnicodeName, "is not in unicode codification"));
 
                             if (dataFontName.Length != 2)
-                                throw new Exception(String.Format("{0}. '{1}' {2}.", "The font name", nfz[c].UnicodeName, "is not valid, it is must be four characters long"));
+                                throw new Exception(String.Format("{0}. '{1}' {2}.", "The font name", fonts[c].UnicodeName, "is not valid, it is must be four characters long"));
 
                             ExecuteFontChar m = new ExecuteFontChar();
-                            byte[] imageArray = nfz[c].ByteArray;
+                            byte[] imageArray = fonts[c].ByteArray;
                             Int16 infoDataLength = Convert.ToInt16(imageArray.Length + PD_INFOBYTEFONTCHAR);
                             m.FieldFT = 125;
                             m.FieldFC = new byte[1] { 105 };
@@ -109,9 +109,9 @@ namespace Nit.Pelsario.MultimediaHelper
                             byte[] infoData = new byte[infoDataLength];
                             infoData[0] = dataFontName[0];
                             infoData[1] = dataFontName[1];
-                            infoData[2] = (byte)nfz[c].OriginalImage.Size.Height;
-                            infoData[3] = (byte)nfz[c].OriginalImage.Size.Width;
-                            infoData[4] = (byte)nfz[c].OriginalImage.Size.Height;
+                            infoData[2] = (byte)fonts[c].OriginalImage.Size.Height;
+                            infoData[3] = (byte)fonts[c].OriginalImage.Size.Width;
+                            infoData[4] = (byte)fonts[c].OriginalImage.Size.Height;
                             imageArray.CopyTo(infoData, PD_INFOBYTEFONTCHAR);
                             m.FieldINFO = infoData;
                             m.CalculateFCS();
@@ -149,7 +149,7 @@ namespace Nit.Pelsario.MultimediaHelper
             {
                 if (nfzToSend > 0)
                 {
-                    core.SendBlockedMessage(nfz[nfz.Length - nfzToSend], buffer);
+                    core.SendBlockedMessage(nfz[nfz.Length - nfzToSend], maxBlockSize);
                     nfzToSend--;
                 }
                 else if (nfzToSend == 0)
@@ -197,7 +197,7 @@ namespace Nit.Pelsario.MultimediaHelper
                 {
                     if (maxByteToSend > 0)
                     {
-                        buffer = maxByteToSend;
+                        maxBlockSize = maxByteToSend;
                         nfzToSend--;
                         core.SendBlockedMessage(nfz[0], maxByteToSend);
                     }
@@ -219,18 +219,18 @@ namespace Nit.Pelsario.MultimediaHelper
             {
                 MemoryStream streamGeneral = new MemoryStream();
                 fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read);
-                byte[] buffter = new byte[fileStream.Length];
+                byte[] buffer = new byte[fileStream.Length];
                 if (fileStream != null)
                 {
                     fileStream.Position = 0;
                     Int32 r = 0;
                     Int32 t = 0; 
                     Int32 c = (Int32)fileStream.Length;
-                    while ((r = fileStream.Read(buffter, t, c - t)) > 0)
+                    while ((r = fileStream.Read(buffer, t, c - t)) > 0)
                     {
                         t = t + r;
                     }
-                    streamGeneral.Write(buffter, 0, c);
+                    streamGeneral.Write(buffer, 0, c);
                     fileStream.Flush();
                     fileStream.Close();
                     fileStream.Dispose();
