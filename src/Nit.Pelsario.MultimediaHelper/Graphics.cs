@@ -89,7 +89,7 @@ namespace Nit.Pelsario.MultimediaHelper
                             byte[] dataFontName = null;
                             if (isHexString(fonts[c].UnicodeName))
                             {
-                                dataFontName = (byte[])stringToBytes(fonts[c].UnicodeName);
+                                dataFontName = stringToBytes(fonts[c].UnicodeName);
                             }
                             else
                                 throw new Exception(String.Format("{0}: '{1}' {2}.", "The font name", fonts[c].UnicodeName, "is not in unicode codification"));
@@ -100,7 +100,7 @@ namespace Nit.Pelsario.MultimediaHelper
                             ExecuteFontChar m = new ExecuteFontChar();
                             byte[] imageArray = fonts[c].ByteArray;
                             Int16 infoDataLength = Convert.ToInt16(imageArray.Length + PD_INFOBYTEFONTCHAR);
-                            m.FieldFT = 125;
+                            m.FieldFT = Message.EXECUTE;
                             m.FieldFC = new byte[1] { 105 };
                             m.FieldPD = new byte[3]{ 5, 
                                                      (byte)((infoDataLength & 0xFF00) >> 8),
