@@ -209,7 +209,7 @@ namespace Nit.Pelsario.Comm.SessionManager
                 }                
 
                 // For other Command is necessary to check the order and the parsing values
-                bool isFine = false;
+                bool mismatch = false;
 
                 if (messageQueue.Count > 0)
                 {
@@ -217,23 +217,23 @@ namespace Nit.Pelsario.Comm.SessionManager
                     {
                         // Check FT field
                         if (((IParse)messageQueue.Peek().Message).FieldFT != ((Message)messageReceived).FieldFT)
-                            isFine = true;
+                            mismatch = true;
 
                         // Check FC field
                         if (!ByteArrayCompare(((IParse)messageQueue.Peek().Message).FieldFC, ((Message)messageReceived).FieldFC))
-                            isFine = true;
+                            mismatch = true;
 
                         // Check PD field
                         if (!ByteArrayCompare(((IParse)messageQueue.Peek().Message).FieldPD, ((Message)messageReceived).FieldPD))
-                            isFine = true;
+                            mismatch = true;
                     }
                     else
-                        isFine = true;
+                        mismatch = true;
                 }
                 else
-                    isFine = true;
+                    mismatch = true;
 
-                if (isFine)
+                if (mismatch)
                 {
                     // Session ERROR: the message sequence is wrong, close the session
                     if (OnInternalSessionError != null)
