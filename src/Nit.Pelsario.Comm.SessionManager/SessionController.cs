@@ -72,7 +72,7 @@ namespace Nit.Pelsario.Comm.SessionManager
             string messageName;
 
             XmlNode node, cc;
-            XmlNodeList nResList;
+            XmlNodeList sessionNodes;
 
             // FT
             byte ft = 0x00;
@@ -103,9 +103,9 @@ namespace Nit.Pelsario.Comm.SessionManager
                         session.Name = node.SelectSingleNode(string.Format("//session")).Attributes["name"].Value;
 
                         // Get a node list of the commands in session
-                        nResList = node.SelectNodes(string.Format("//session/*"));
+                        sessionNodes = node.SelectNodes(string.Format("//session/*"));
 
-                        foreach (XmlNode n in nResList)
+                        foreach (XmlNode n in sessionNodes)
                         {
                             // Search command by name
                             cc = doc.SelectSingleNode(string.Format("//frames/{0}[id='{1}']", n.Name, n.InnerText));
