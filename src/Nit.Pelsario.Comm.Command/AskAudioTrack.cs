@@ -14,7 +14,7 @@ namespace Nit.Pelsario.Comm.Command
         public AskAudioTrack()
             : base()
         {
-            base.FieldFT=(byte)(0x7f-1);
+            base.FieldFT = Message.ASK;
             base.FieldFC = new byte[]{0x74};
             base.FieldPD = new byte[]{0};
         }

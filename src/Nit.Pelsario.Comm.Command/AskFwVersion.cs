@@ -13,7 +13,7 @@ namespace Nit.Pelsario.Comm.Command
         public AskFwVersion()
             : base()
         {
-            base.FieldFT =(byte)(0x7f-1);
+            base.FieldFT = Message.ASK;
             base.FieldFC = new byte[]{0x81};
             base.FieldPD = new byte[]{0};
         }

@@ -12,7 +12,7 @@ namespace Nit.Pelsario.Comm.Command
 		public AskGrayIconBig() : base()
 		{
 			//FT Frame Type
-			FieldFT = (1<<1) | (1<<2) | (1<<3) | (1<<4) | (1<<5) | (1<<6); //126
+			FieldFT = Message.ASK;
 			//FC Frame Code
 			FieldFC = new byte[] { 0x6F };
 			//PD Payload Data
