@@ -267,7 +267,7 @@ namespace Nit.Pelsario.Comm.Command
 		[System.Runtime.InteropServices.DispIdAttribute(50)]
 		public void Init(short iconProgressiveIndex, byte widthPixel, byte heightPixel, ref byte[] bitmapArray)
 		{
-			long bitmapArrayLenght = 0;long bitmapArrayPDLength = 0;
+			long bitmapArrayLength = 0;long bitmapArrayPDLength = 0;
 			//Calculate PD
 			if((widthPixel*heightPixel%8)==0)
 				bitmapArrayPDLength= widthPixel*heightPixel/8+4;
@@ -276,7 +276,7 @@ namespace Nit.Pelsario.Comm.Command
 	
 			//Init BitmapArray
 			if( (bitmapArray!= null))
-				bitmapArrayLenght=bitmapArray.Length;
+				bitmapArrayLength=bitmapArray.Length;
 	
 			FieldFT=127;
 			byte[] auxFieldFC=new byte[1];
@@ -287,12 +287,12 @@ namespace Nit.Pelsario.Comm.Command
 			auxFieldPD[1]=(byte)(bitmapArrayPDLength >> 8);
 			auxFieldPD[2]=(byte)(bitmapArrayPDLength);
 			FieldPD=auxFieldPD;
-			byte[] auxFieldINFO=new byte[4+ bitmapArrayLenght];
+			byte[] auxFieldINFO=new byte[4+ bitmapArrayLength];
 			auxFieldINFO[0]=(byte)( (UInt16)iconProgressiveIndex  >> 8 );
 			auxFieldINFO[1]=(byte)((UInt16)iconProgressiveIndex);
 			auxFieldINFO[2]=widthPixel;
 			auxFieldINFO[3]=heightPixel;
-			for(int i=0; i< bitmapArrayLenght; i++)
+			for(int i=0; i< bitmapArrayLength; i++)
 				auxFieldINFO[4+i] = bitmapArray[i];
 			base.FieldINFO = auxFieldINFO;
 	
@@ -385,7 +385,7 @@ namespace Nit.Pelsario.Comm.Command
 		[System.Runtime.InteropServices.DispIdAttribute(50)]
 		public void Init(short iconProgressiveIndex, byte widthPixel, byte heightPixel, ref byte[] bitmapArray)
 		{
-			long bitmapArrayLenght = 0;long bitmapArrayPDLength = 0;
+			long bitmapArrayLength = 0;long bitmapArrayPDLength = 0;
 			//Calculate PD
 			if((widthPixel*heightPixel%8)==0)
 				bitmapArrayPDLength= widthPixel*heightPixel/8+4;
@@ -394,7 +394,7 @@ namespace Nit.Pelsario.Comm.Command
 	
 			//Init BitmapArray
 			if( (bitmapArray!= null))
-				bitmapArrayLenght=bitmapArray.Length;
+				bitmapArrayLength=bitmapArray.Length;
 	
 			FieldFT=125;
 			byte[] auxFieldFC=new byte[1];
@@ -405,12 +405,12 @@ namespace Nit.Pelsario.Comm.Command
 			auxFieldPD[1]=(byte)(bitmapArrayPDLength >> 8);
 			auxFieldPD[2]=(byte)(bitmapArrayPDLength);
 			FieldPD=auxFieldPD;
-			byte[] auxFieldINFO=new byte[4+ bitmapArrayLenght];
+			byte[] auxFieldINFO=new byte[4+ bitmapArrayLength];
 			auxFieldINFO[0]=(byte)( (UInt16)iconProgressiveIndex  >> 8 );
 			auxFieldINFO[1]=(byte)((UInt16)iconProgressiveIndex);
 			auxFieldINFO[2]=widthPixel;
 			auxFieldINFO[3]=heightPixel;
-			for(int i=0; i< bitmapArrayLenght; i++)
+			for(int i=0; i< bitmapArrayLength; i++)
 				auxFieldINFO[4+i] = bitmapArray[i];
 			base.FieldINFO = auxFieldINFO;
 	
