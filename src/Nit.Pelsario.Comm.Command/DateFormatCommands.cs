@@ -107,11 +107,11 @@ namespace Nit.Pelsario.Comm.Command {
 
 		[DispId(50)]
 		public void Init(byte defaultDateFormat) {
-			byte[] retVal = new byte[1];
+			byte[] info = new byte[1];
 			for (int i = 0; i < 1; i++) {
-				retVal[i] = defaultDateFormat;
+				info[i] = defaultDateFormat;
 			}
-			this.FieldINFO = retVal;
+			this.FieldINFO = info;
 			this.DefaultDateFormat = defaultDateFormat;
 		}
 
@@ -196,11 +196,11 @@ namespace Nit.Pelsario.Comm.Command {
 
 		[DispId(50)]
 		public void Init(byte defaultDateFormat) {
-			byte[] retVal = new byte[1];
+			byte[] info = new byte[1];
 			for (int i = 0; i < 1; i++) {
-				retVal[i] = defaultDateFormat;
+				info[i] = defaultDateFormat;
 			}
-			this.FieldINFO = retVal;
+			this.FieldINFO = info;
 			this.DefaultDateFormat = defaultDateFormat;
 		}
 

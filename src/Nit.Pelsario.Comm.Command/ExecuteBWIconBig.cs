@@ -31,15 +31,15 @@ namespace Nit.Pelsario.Comm.Command
 			long bitmapArrayLen = 0;
 			if (bitmapArray != null)
 				bitmapArrayLen = bitmapArray.Length;
-			long FieldLLLL = 0;
+			long pdLength = 0;
 			if ((widthPixel * heightPixel) % 8 == 0) //Simple multiple
-				FieldLLLL = ((widthPixel * heightPixel) / 8) + 6; //6 = len[2](over ETX) + ICONPROGINX[2] + BITMAPWIDTH[2] + BITMAPHEIGHT[2] for specifications
+				pdLength = ((widthPixel * heightPixel) / 8) + 6; //6 = len[2](over ETX) + ICONPROGINX[2] + BITMAPWIDTH[2] + BITMAPHEIGHT[2] for specifications
 			else //Not simple multiple
-				FieldLLLL = ((widthPixel * heightPixel) / 8) + 1 + 6; //1 = byte not full for specifications			
+				pdLength = ((widthPixel * heightPixel) / 8) + 1 + 6; //1 = byte not full for specifications			
 			
 			FieldFT = 125;			
 			FieldFC = new byte[]{110};
-			FieldPD = new byte[]{5, (byte)(FieldLLLL >> 8), (byte)FieldLLLL};
+			FieldPD = new byte[]{5, (byte)(pdLength >> 8), (byte)pdLength};
 			byte[] info = new byte[6 + bitmapArrayLen];
 
 			info[0] = (byte)((ushort)iconProgressiveIndex >> 8);
