@@ -17,9 +17,7 @@ namespace Nit.Pelsario.Comm.Command
         [DispId(50)]
         public new string ToString()
         {
-            string result = "AskTextualMessage";
-
-            return result;
+            return "AskTextualMessage";
         }
 
         /// <summary>

@@ -9,8 +9,7 @@ namespace Nit.Pelsario.Comm.Command
         [DispId(41)]
         public new string ToString()
         {
-            string result = "Busy";
-            return result;
+            return "Busy";
         }
 
         /// <summary>

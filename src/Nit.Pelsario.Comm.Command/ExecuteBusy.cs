@@ -17,8 +17,7 @@ namespace Nit.Pelsario.Comm.Command
         [DispId(45)]
         new public string ToString()
         {
-            string result = "ExecuteBusy";
-            return result;
+            return "ExecuteBusy";
         }
 
         /// <summary>

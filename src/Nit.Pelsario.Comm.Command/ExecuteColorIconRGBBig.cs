@@ -101,8 +101,7 @@ namespace Nit.Pelsario.Comm.Command
         [DispId(52)]
         public new string ToString()
         {
-            string result = "ExecuteColorIconRGBBig";
-            return result;
+            return "ExecuteColorIconRGBBig";
         }
 
         /// <summary>
