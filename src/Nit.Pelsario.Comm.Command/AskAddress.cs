@@ -23,7 +23,7 @@ namespace Nit.Pelsario.Comm.Command
         /// </remarks>
         public  AskAddress()
         {
-            this.FieldFT = 126;
+            this.FieldFT = Message.ASK;
             this.FieldFC = new byte[1];
             this.FieldFC[0] = 142;
             this.FieldPD = new byte[1];

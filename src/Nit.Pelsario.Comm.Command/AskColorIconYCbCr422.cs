@@ -18,7 +18,7 @@ namespace Nit.Pelsario.Comm.Command
         public AskColorIconYCbCr422()
             : base()
         {
-            this.FieldFT = 126;
+            this.FieldFT = Message.ASK;
             this.FieldFC = new byte[] { 109 };
             this.FieldPD = new byte[] { 0 };
         }

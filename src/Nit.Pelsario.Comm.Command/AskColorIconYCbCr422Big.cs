@@ -17,7 +17,7 @@ namespace Nit.Pelsario.Comm.Command
         public AskColorIconYCbCr422Big()
             : base()
         {
-            this.FieldFT = 126;
+            this.FieldFT = Message.ASK;
             this.FieldFC = new byte[] { 0x71 };
             this.FieldPD = new byte[] { 0 };
         }

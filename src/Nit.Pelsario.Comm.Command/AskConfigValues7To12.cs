@@ -6,7 +6,7 @@ namespace Nit.Pelsario.Comm.Command {
    public class AskConfigValues7To12 : ConfigValues7To12, IMessage, IParse {
       public AskConfigValues7To12() :
          base() {
-         this.FieldFT = 0x7e;
+         this.FieldFT = Message.ASK;
          this.FieldFC = new byte[] {0x84};
          this.FieldPD = new byte[] {(byte)0x00};
       }

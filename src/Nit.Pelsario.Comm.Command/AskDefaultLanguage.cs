@@ -11,7 +11,7 @@ namespace Nit.Pelsario.Comm.Command
 
 		public AskDefaultLanguage()
 		{
-			FieldFT = 0x7e;
+			FieldFT = Message.ASK;
 			this.FieldFC = new byte[] { 0x63 };
 			this.FieldPD = new byte[] { 0x00 };            
 		}

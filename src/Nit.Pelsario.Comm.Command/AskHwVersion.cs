@@ -5,7 +5,7 @@ namespace Nit.Pelsario.Comm.Command {
    [Guid("C0100B1C-EED3-44fb-BC07-CDAD13651F1B"), ClassInterface(ClassInterfaceType.AutoDual)]
    public class AskHwVersion : HwVersion, IMessage, IParse {
       public AskHwVersion() {
-         this.FieldFT = 0x7e;
+         this.FieldFT = Message.ASK;
          this.FieldFC = new byte[] {(byte)0x82};
          this.FieldPD = new byte[] {(byte)0x00};
       }

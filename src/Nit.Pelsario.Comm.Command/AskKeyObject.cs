@@ -22,7 +22,7 @@ namespace Nit.Pelsario.Comm.Command
         /// </remarks>
         public AskKeyObject()
         {
-            this.FieldFT = 126;
+            this.FieldFT = Message.ASK;
             this.FieldFC = new byte[1];
             this.FieldFC[0] = 139;
             this.FieldPD = new byte[1];

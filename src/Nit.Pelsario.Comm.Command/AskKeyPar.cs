@@ -5,7 +5,7 @@ namespace Nit.Pelsario.Comm.Command {
    [ClassInterface(ClassInterfaceType.AutoDual), Guid("C1C36BFD-B136-413b-A34A-276AECA1A226")]
    public class AskKeyPar : KeyPar, IMessage, IParse {
       public AskKeyPar() {
-         this.FieldFT = 0x7e;
+         this.FieldFT = Message.ASK;
          this.FieldFC = new byte[] {(byte)0x8d};
          this.FieldPD = new byte[] {(byte)0x00};
       }

@@ -14,7 +14,7 @@ namespace Nit.Pelsario.Comm.Command
 		/// Constructeur qui initialise les champs de la trame.
 		/// </summary>
 		public AskLangAudioTrack(){
-			FieldFT = 0x7e;
+			FieldFT = Message.ASK;
 			this.FieldFC = new byte[] {0x73};
 			this.FieldPD = new byte[] {0x00};
 		}

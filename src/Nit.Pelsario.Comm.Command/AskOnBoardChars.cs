@@ -11,7 +11,7 @@ namespace Nit.Pelsario.Comm.Command
 
 		public AskOnBoardChars()
 		{
-			FieldFT = 0x7e;
+			FieldFT = Message.ASK;
 			this.FieldFC = new byte[] { 0x76 };
 			this.FieldPD = new byte[] { 0x00 };
 		}

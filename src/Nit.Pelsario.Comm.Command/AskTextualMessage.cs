@@ -9,7 +9,7 @@ namespace Nit.Pelsario.Comm.Command
     {
         public AskTextualMessage()
         {
-            FieldFT = 0x7E;
+            FieldFT = Message.ASK;
             FieldFC = new byte[] { 0x72 };
             FieldPD = new byte[1] { 0x00 };
         }

@@ -14,7 +14,7 @@ namespace Nit.Pelsario.Comm.Command
 		/// Constructeur qui initialise les champs de la trame.
 		/// </summary>
 		public AskTime(){
-			FieldFT = 0x7e;
+			FieldFT = Message.ASK;
 			this.FieldFC = new byte[] {0x66};
 			this.FieldPD = new byte[] {0x00};
 		}

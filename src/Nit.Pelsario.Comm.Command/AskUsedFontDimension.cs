@@ -14,7 +14,7 @@ namespace Nit.Pelsario.Comm.Command {
         /// </summary>
         public AskUsedFontDimension() {
             // 发送方向：电脑-字幕
-            base.FieldFT = 0x7E;
+            base.FieldFT = Message.ASK;
             // 持续改变：否
             base.FieldFC = new byte[] {
                 0x68

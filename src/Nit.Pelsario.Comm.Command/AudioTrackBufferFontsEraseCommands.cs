@@ -18,7 +18,7 @@ namespace Nit.Pelsario.Comm.Command
 		//
 		public ResponseAudioTrack()
 		{
-			FieldFT = 0x7F;
+			FieldFT = Message.RESPONSE;
 			byte[] item1 = { 0x74 };
 			FieldFC = item1;
 			byte[] item2 = { 0x05, 0x00, 0x00 };
@@ -55,7 +55,7 @@ namespace Nit.Pelsario.Comm.Command
 			// DATA: Info byte array
 
 			// FT
-			this.FieldFT = 0x7F;	// Response
+			this.FieldFT = Message.RESPONSE;	// Response
 
 			// FC
 			byte[] commandCode = new byte[1];
@@ -161,7 +161,7 @@ namespace Nit.Pelsario.Comm.Command
 		//
 		public ExecuteAudioTrack()
 		{
-			FieldFT = 0x7D;
+			FieldFT = Message.EXECUTE;
 			byte[] item1 = { 0x74 };
 			FieldFC = item1;
 			byte[] item2 = { 0x05, 0x00, 0x00 };
@@ -198,7 +198,7 @@ namespace Nit.Pelsario.Comm.Command
 			// DATA: Info byte array
 
 			// FT
-			this.FieldFT = 0x7D;	// Exec
+			this.FieldFT = Message.EXECUTE;	// Exec
 
 			// FC
 			byte[] commandCode = new byte[1];
@@ -304,7 +304,7 @@ namespace Nit.Pelsario.Comm.Command
 		//
 		public AskBuffer()
 		{
-			FieldFT = 0x7E;
+			FieldFT = Message.ASK;
 			byte[] item1 = { 0x60 };
 			FieldFC = item1;
 			byte[] item2 = { 0x00 };
@@ -364,7 +364,7 @@ namespace Nit.Pelsario.Comm.Command
 		//
 		public ResponseBuffer()
 		{
-			FieldFT = 0x7F;
+			FieldFT = Message.RESPONSE;
 			byte[] item1 = { 0x60 };
 			FieldFC = item1;
 			byte[] item2 = { 0x02 };
@@ -387,7 +387,7 @@ namespace Nit.Pelsario.Comm.Command
 		[DispId(45)]
 		public void Init(Int16 size)
 		{
-			this.FieldFT = 0x7F;		// Response
+			this.FieldFT = Message.RESPONSE;		// Response
 			byte[] item1 = { 0x60 };
 			FieldFC = item1;
 			byte[] item2 = { 0x02 };
@@ -454,7 +454,7 @@ namespace Nit.Pelsario.Comm.Command
 		//
 		public AskAvailableFonts()
 		{
-			FieldFT = 0x7E;
+			FieldFT = Message.ASK;
 			byte[] item1 = { 0x78 };
 			FieldFC = item1;
 			byte[] item2 = { 0x00 };
@@ -514,7 +514,7 @@ namespace Nit.Pelsario.Comm.Command
 		//
 		public ResponseAvailableFonts()
 		{
-			FieldFT = 0x7F;
+			FieldFT = Message.RESPONSE;
 			byte[] item1 = { 0x78 };
 			FieldFC = item1;
 			// The Length of the message is unknown until here
@@ -532,7 +532,7 @@ namespace Nit.Pelsario.Comm.Command
 		[DispId(45)]
 		public void Init(ref byte[] availableFontsHeight)
 		{
-			this.FieldFT = 0x7F;		// Response
+			this.FieldFT = Message.RESPONSE;		// Response
 			byte[] item1 = { 0x78 };
 			FieldFC = item1;
 
@@ -603,7 +603,7 @@ namespace Nit.Pelsario.Comm.Command
 		//
 		public ExecuteAvailableFonts()
 		{
-			FieldFT = 0x7D;
+			FieldFT = Message.EXECUTE;
 			byte[] item1 = { 0x78 };
 			FieldFC = item1;
 			// The Length of the message is unknown until here
@@ -621,7 +621,7 @@ namespace Nit.Pelsario.Comm.Command
 		[DispId(45)]
 		public void Init(ref byte[] availableFontsHeight)
 		{
-			this.FieldFT = 0x7D;		// Exec
+			this.FieldFT = Message.EXECUTE;		// Exec
 			byte[] item1 = { 0x78 };
 			FieldFC = item1;
 
@@ -736,7 +736,7 @@ namespace Nit.Pelsario.Comm.Command
 		//
 		public ExecuteErase()
 		{
-			FieldFT = 0x7D;
+			FieldFT = Message.EXECUTE;
 			byte[] item1 = { 0x09 };
 			FieldFC = item1;
 			byte[] item2 = { 0x00 };
@@ -796,7 +796,7 @@ namespace Nit.Pelsario.Comm.Command
 		//
 		public AskDiagnostic()
 		{
-			FieldFT = 0x7E;
+			FieldFT = Message.ASK;
 			byte[] item1 = { 0x86 };
 			FieldFC = item1;
 			byte[] item2 = { 0 };

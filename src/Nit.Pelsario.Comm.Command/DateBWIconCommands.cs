@@ -13,7 +13,7 @@ namespace Nit.Pelsario.Comm.Command
 	{
 		public AskDate() : base ()
 		{
-			FieldFT=126;
+			FieldFT=Message.ASK;
 			byte[] auxFieldFC = {101};
 			FieldFC=auxFieldFC;
 			byte[] auxFieldPD = {0};
@@ -63,7 +63,7 @@ namespace Nit.Pelsario.Comm.Command
 	{
 		public ResponseDate() : base ()
 		{
-			FieldFT=127;
+			FieldFT=Message.RESPONSE;
 			byte[] auxFieldFC = {101};
 			FieldFC=auxFieldFC;
 			byte[] auxFieldPD = {4};
@@ -133,7 +133,7 @@ namespace Nit.Pelsario.Comm.Command
 	{
 		public ExecuteDate() : base ()
 		{
-			FieldFT=125;
+			FieldFT=Message.EXECUTE;
 			byte[] auxFieldFC = {101};
 			FieldFC=auxFieldFC;
 			byte[] auxFieldPD = {4};
@@ -203,7 +203,7 @@ namespace Nit.Pelsario.Comm.Command
 	{
 		public AskBWIcon() : base ()
 		{
-			FieldFT=126;
+			FieldFT=Message.ASK;
 			byte[] auxFieldFC = {106};
 			FieldFC=auxFieldFC;
 			byte[] auxFieldPD = {0};
@@ -253,7 +253,7 @@ namespace Nit.Pelsario.Comm.Command
 	{
 		public ResponseBWIcon() : base ()
 		{
-			FieldFT=127;
+			FieldFT=Message.RESPONSE;
 			byte[] auxFieldFC = {106};
 			FieldFC=auxFieldFC;
 			byte[] auxFieldPD = new byte[3];
@@ -278,7 +278,7 @@ namespace Nit.Pelsario.Comm.Command
 			if( (bitmapArray!= null))
 				bitmapArrayLength=bitmapArray.Length;
 	
-			FieldFT=127;
+			FieldFT=Message.RESPONSE;
 			byte[] auxFieldFC=new byte[1];
 			auxFieldFC[0] = 106;
 			FieldFC=auxFieldFC;
@@ -371,7 +371,7 @@ namespace Nit.Pelsario.Comm.Command
 	{
 		public ExecuteBWIcon() : base ()
 		{
-			FieldFT=125;
+			FieldFT=Message.EXECUTE;
 			byte[] auxFieldFC = {106};
 			FieldFC=auxFieldFC;
 			byte[] auxFieldPD = new byte[3];
@@ -396,7 +396,7 @@ namespace Nit.Pelsario.Comm.Command
 			if( (bitmapArray!= null))
 				bitmapArrayLength=bitmapArray.Length;
 	
-			FieldFT=125;
+			FieldFT=Message.EXECUTE;
 			byte[] auxFieldFC=new byte[1];
 			auxFieldFC[0] = 106;
 			FieldFC=auxFieldFC;
@@ -489,7 +489,7 @@ namespace Nit.Pelsario.Comm.Command
 	{
 		public AskBWIconBig() : base ()
 		{
-			FieldFT=126;
+			FieldFT=Message.ASK;
 			byte[] auxFieldFC = {110};
 			FieldFC=auxFieldFC;
 			byte[] auxFieldPD = {0};

@@ -22,7 +22,7 @@ namespace Nit.Pelsario.Comm.Command {
 		#region Constructors
 
 		public AskDateFormat() {
-			FieldFT = 126;
+			FieldFT = Message.ASK;
 			FieldFC = new byte[] {103};
 			FieldPD = new byte[] {0x00};
 		}
@@ -87,7 +87,7 @@ namespace Nit.Pelsario.Comm.Command {
 		#region Constructors
 
 		public ResponseDateFormat() {
-			FieldFT = 127;
+			FieldFT = Message.RESPONSE;
 			FieldFC = new byte[] {103};
 			FieldPD = new byte[] {0x01};
 			FieldINFO = new byte[1];
@@ -176,7 +176,7 @@ namespace Nit.Pelsario.Comm.Command {
 		#region Constructors
 
 		public ExecuteDateFormat() {
-			FieldFT = 125;
+			FieldFT = Message.EXECUTE;
 			FieldFC = new byte[] {103};
 			FieldPD = new byte[] {0x01};
 			FieldINFO = new byte[1];

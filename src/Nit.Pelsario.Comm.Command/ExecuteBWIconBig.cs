@@ -11,7 +11,7 @@ namespace Nit.Pelsario.Comm.Command
 
 		public ExecuteBWIconBig() : base()
 		{			 
-			FieldFT = 125;			
+			FieldFT = Message.EXECUTE;			
 			FieldFC = new byte[]{110};
 			FieldPD = new byte[]{5, 0, 0};			
 		}
@@ -37,7 +37,7 @@ namespace Nit.Pelsario.Comm.Command
 			else //Not simple multiple
 				pdLength = ((widthPixel * heightPixel) / 8) + 1 + 6; //1 = byte not full for specifications			
 			
-			FieldFT = 125;			
+			FieldFT = Message.EXECUTE;			
 			FieldFC = new byte[]{110};
 			FieldPD = new byte[]{5, (byte)(pdLength >> 8), (byte)pdLength};
 			byte[] info = new byte[6 + bitmapArrayLen];

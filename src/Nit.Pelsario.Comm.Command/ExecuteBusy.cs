@@ -9,7 +9,7 @@ namespace Nit.Pelsario.Comm.Command
     {
         public ExecuteBusy()
         {
-            FieldFT = 0x7D;
+            FieldFT = Message.EXECUTE;
             FieldFC = new byte[] { 0x0A };
             FieldPD = new byte[1] { 0x00 };
         }

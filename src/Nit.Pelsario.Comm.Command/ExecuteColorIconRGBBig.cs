@@ -10,7 +10,7 @@ namespace Nit.Pelsario.Comm.Command
     {
         public ExecuteColorIconRGBBig()
         {
-            FieldFT = 0x7D;
+            FieldFT = Message.EXECUTE;
             FieldFC = new byte[] { 0x70 };
 
             FieldPD = new byte[3] { 0x05, 0, 0 };

@@ -11,7 +11,7 @@ namespace Nit.Pelsario.Comm.Command
 
 		public ExecuteDefaultLanguage() : base()
 		{
-			FieldFT = 125;			
+			FieldFT = Message.EXECUTE;			
 			this.FieldFC = new byte[]{99};
 			this.FieldPD = new byte[]{1};
 			this.FieldINFO = new byte[]{0};			

@@ -22,7 +22,7 @@ namespace Nit.Pelsario.Comm.Command
 		//
 		public ExecuteEraseEx()
 		{
-			FieldFT = 0x7D;
+			FieldFT = Message.EXECUTE;
 			byte[] item1 = { 0x09 };
 			FieldFC = item1;
 			byte[] item2 = { 0x01 };
@@ -43,7 +43,7 @@ namespace Nit.Pelsario.Comm.Command
 		[DispId(50)]
 		public void Init(byte moduleIndex)
 		{
-			this.FieldFT = 0x7D;		// Exec
+			this.FieldFT = Message.EXECUTE;		// Exec
 			byte[] item1 = { 0x09 };
 			FieldFC = item1;
 			byte[] item2 = { 0x01 };

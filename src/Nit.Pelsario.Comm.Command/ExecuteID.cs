@@ -13,7 +13,7 @@ namespace Nit.Pelsario.Comm.Command {
         /// 默认构造函数。
         /// </summary>
         public ExecuteID() {
-            this.FieldFT = 0x7D;
+            this.FieldFT = Message.EXECUTE;
             this.FieldFC = new byte[] {
                 0x8F
             };
@@ -38,7 +38,7 @@ namespace Nit.Pelsario.Comm.Command {
         [DispIdAttribute(50)]
         public void Init(int id) {
             // 按照串口通讯协议执行请求。
-            this.FieldFT = 0x7D;
+            this.FieldFT = Message.EXECUTE;
             this.FieldFC = new byte[] {
                 0x8F
             };

@@ -15,7 +15,7 @@ namespace Nit.Pelsario.Comm.Command {
         /// Default constructor.
         /// </summary>
         public ExecuteIDEx() {
-            this.FieldFT = 0x7D;
+            this.FieldFT = Message.EXECUTE;
             this.FieldFC = new byte[] {
                 0x8F
             };
@@ -52,7 +52,7 @@ namespace Nit.Pelsario.Comm.Command {
         /// <param name="id">ID of the device.</param>
         [DispIdAttribute(50)]
         public void Init(byte moduleIndex, int id) {
-            this.FieldFT = 0x7D;
+            this.FieldFT = Message.EXECUTE;
             this.FieldFC = new byte[] {
                 0x8F
             };

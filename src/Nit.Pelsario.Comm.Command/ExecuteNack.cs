@@ -13,7 +13,7 @@ namespace Nit.Pelsario.Comm.Command
 	{
 		public ExecuteNack() : base ()
 		{
-			FieldFT=125;
+			FieldFT=Message.EXECUTE;
 			byte[] auxFieldFC = {0};
 			FieldFC=auxFieldFC;
 			byte[] auxFieldPD = {1};
