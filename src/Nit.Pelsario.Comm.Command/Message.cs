@@ -322,8 +322,8 @@ namespace Nit.Pelsario.Comm.Command
 			}
 			for (int c = 1; c < length; c++)
 			{
-				fcs1 = (byte)(fcs1 + (byte)(dummy[c]));
-				fcs2 = (byte)(fcs2 + (byte)(fcs1));
+				fcs1 = (byte)(fcs1 + dummy[c]);
+				fcs2 = (byte)(fcs2 + fcs1);
 			}
 			if ((FieldFCS[0] == fcs1) && (FieldFCS[1] == fcs2)) 
 				return true;
@@ -368,8 +368,8 @@ namespace Nit.Pelsario.Comm.Command
 				byte fcs1 = 1, fcs2 = 0;
 				for (int c = 1; c < length; c++)
 				{
-					fcs1 = (byte)(fcs1 + (byte)(dummy[c]));
-					fcs2 = (byte)(fcs2 + (byte)(fcs1));
+					fcs1 = (byte)(fcs1 + dummy[c]);
+					fcs2 = (byte)(fcs2 + fcs1);
 				}
 				FieldFCS = new byte[2];
 				FieldFCS[0] = fcs1;
