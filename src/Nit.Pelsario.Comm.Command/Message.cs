@@ -228,10 +228,10 @@ namespace Nit.Pelsario.Comm.Command
 			dummy.FieldFT = this.FieldFT;
 			if (this.FieldFC != null)
 			{
-				byte[] teCopio = new byte[this.FieldFC.Length];
+				byte[] fc = new byte[this.FieldFC.Length];
 				for (int c = 0; c < this.FieldFC.Length; c++)
-						teCopio[c] = this.FieldFC[c];
-				dummy.FieldFC = teCopio;
+						fc[c] = this.FieldFC[c];
+				dummy.FieldFC = fc;
 			}
 			byte[] ret = null;
 			if (this.FieldPD != null)
