@@ -99,7 +99,7 @@ namespace Nit.Pelsario.Comm.Command
                     fINFO[i] = FieldINFO[i];
             }
             result.FieldINFO = fINFO;
-            return (IMessage)result;
+            return result;
         }
     }
 }

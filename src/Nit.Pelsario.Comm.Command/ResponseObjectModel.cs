@@ -66,7 +66,7 @@ namespace Nit.Pelsario.Comm.Command
                     fINFO[i] = FieldINFO[i];
             }
             result.FieldINFO = fINFO;
-            return (IMessage)result;
+            return result;
         }
     }
 }
