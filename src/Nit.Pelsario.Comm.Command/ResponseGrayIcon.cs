@@ -62,8 +62,8 @@ namespace Nit.Pelsario.Comm.Command
 			};
 
 			byte[] tmp = new byte[4 + l];
-			tmp[0] = (byte)((short)iconProgressiveIndex >> 8);
-			tmp[1] = (byte)((short)iconProgressiveIndex >> 0);
+			tmp[0] = (byte)(iconProgressiveIndex >> 8);
+			tmp[1] = (byte)(iconProgressiveIndex >> 0);
 			tmp[2] = widthPixel;
 			tmp[3] = heightPixel;
 			for(int i=0; i<l; i++)

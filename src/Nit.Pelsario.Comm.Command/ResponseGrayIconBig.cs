@@ -62,12 +62,12 @@ namespace Nit.Pelsario.Comm.Command
 			};
 
 			byte[] tmp = new byte[6 + l];
-			tmp[0] = (byte)((short)iconProgressiveIndex >> 8);
-			tmp[1] = (byte)((short)iconProgressiveIndex >> 0);
-			tmp[2] = (byte)((short)widthPixel >> 8);
-			tmp[3] = (byte)((short)widthPixel >> 0);
-			tmp[4] = (byte)((short)heightPixel >> 8);
-			tmp[5] = (byte)((short)heightPixel >> 0);
+			tmp[0] = (byte)(iconProgressiveIndex >> 8);
+			tmp[1] = (byte)(iconProgressiveIndex >> 0);
+			tmp[2] = (byte)(widthPixel >> 8);
+			tmp[3] = (byte)(widthPixel >> 0);
+			tmp[4] = (byte)(heightPixel >> 8);
+			tmp[5] = (byte)(heightPixel >> 0);
 			for(int i=0; i<l; i++)
 				tmp[i + 6] = bitmapArray[i];
 			
