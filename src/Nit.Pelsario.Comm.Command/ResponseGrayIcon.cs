@@ -45,7 +45,7 @@ namespace Nit.Pelsario.Comm.Command
 		)
 		{
 			long l = 0;
-			long fataInLen = widthPixel * heightPixel + 4;
+			long dataInLen = widthPixel * heightPixel + 4;
 
 			if (bitmapArray != null)
 				l = bitmapArray.Length;
@@ -57,8 +57,8 @@ namespace Nit.Pelsario.Comm.Command
 			//PD Payload Data
 			FieldPD = new byte[] {
 				0x05,
-				(byte)(fataInLen >> 8),
-				(byte)(fataInLen >> 0)
+				(byte)(dataInLen >> 8),
+				(byte)(dataInLen >> 0)
 			};
 
 			byte[] tmp = new byte[4 + l];
