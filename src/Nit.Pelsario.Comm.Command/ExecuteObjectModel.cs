@@ -13,7 +13,7 @@ namespace Nit.Pelsario.Comm.Command
         public ExecuteObjectModel()
             : base()
         {
-            base.FieldFT =(byte)(0x7f-2);
+            base.FieldFT = Message.EXECUTE;
             base.FieldFC = new byte[]{0x80};
             base.FieldPD = new byte[]{0x3};
             base.FieldINFO = new byte[3];

@@ -12,7 +12,7 @@ namespace Nit.Pelsario.Comm.Command
 		public ExecuteReboot() : base()
 		{
 			//FT Frame Type
-			FieldFT = (1<<0) | (1<<2) | (1<<3) | (1<<4) | (1<<5) | (1<<6); //125
+			FieldFT = Message.EXECUTE;
 			//FC Frame Code
 			FieldFC = new byte[] { 0x0B };
 			//PD Payload Data

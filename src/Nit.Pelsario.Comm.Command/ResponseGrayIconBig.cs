@@ -12,7 +12,7 @@ namespace Nit.Pelsario.Comm.Command
 		public ResponseGrayIconBig() : base()
 		{
 			//FT Frame Type
-			FieldFT = (1<<0) | (1<<1) | (1<<2) | (1<<3) | (1<<4) | (1<<5) | (1<<6); //127
+			FieldFT = Message.RESPONSE;
 			//FC Frame Code
 			FieldFC = new byte[] { 0x6F };
 			//PD Payload Data
@@ -51,7 +51,7 @@ namespace Nit.Pelsario.Comm.Command
 				l = bitmapArray.Length;
 
 			//FT Frame Type
-			FieldFT = (1<<0) | (1<<1) | (1<<2) | (1<<3) | (1<<4) | (1<<5) | (1<<6); //127
+			FieldFT = Message.RESPONSE;
 			//FC Frame Code
 			FieldFC = new byte[] { 0x6F };
 			//PD Payload Data
