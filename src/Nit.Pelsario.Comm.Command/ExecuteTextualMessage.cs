@@ -90,9 +90,7 @@ namespace Nit.Pelsario.Comm.Command
         [DispId(52)]
         public new string ToString()
         {
-            string result = "ExecuteTextualMessage";
-
-            return result;
+            return "ExecuteTextualMessage";
         }
 
         /// <summary>

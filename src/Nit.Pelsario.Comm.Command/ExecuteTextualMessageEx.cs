@@ -88,9 +88,7 @@ namespace Nit.Pelsario.Comm.Command
         [DispId(52)]
         public new string ToString()
         {
-            string result = "ExecuteTextualMessageEx";
-
-            return result;
+            return "ExecuteTextualMessageEx";
         }
 
         /// <summary>

@@ -90,9 +90,7 @@ namespace Nit.Pelsario.Comm.Command
         [DispId(52)]
         public new string ToString()
         {
-            string result = "ResponseTextualMessage";
-
-            return result;
+            return "ResponseTextualMessage";
         }
 
         /// <summary>

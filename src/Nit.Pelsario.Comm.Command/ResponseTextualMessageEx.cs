@@ -93,9 +93,7 @@ namespace Nit.Pelsario.Comm.Command
         [DispId(52)]
         public new string ToString()
         {
-            string result = "ResponseTextualMessageEx";
-
-            return result;
+            return "ResponseTextualMessageEx";
         }
 
         /// <summary>
