@@ -15,9 +15,7 @@ namespace Nit.Pelsario.Comm.Command
 			this.FieldFC = new byte[] { 0x76 };
 			this.FieldPD = new byte[] { 0x05, 0x00, 0x21 };
 
-			byte[] info = new byte[33];
-
-			FieldINFO = info;
+			FieldINFO = new byte[33];
 		}
 
 		public ExecuteOnBoardChars(byte table, byte[] bitwiseCharPresence) : this()

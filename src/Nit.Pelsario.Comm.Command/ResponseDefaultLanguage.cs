@@ -30,9 +30,7 @@ namespace Nit.Pelsario.Comm.Command
 		[DispId(50)]
 		new public void Init(byte defaultLanguageInsideGroupCode)
 		{
-			byte[] info = new byte[]{defaultLanguageInsideGroupCode};
-
-			this.FieldINFO = info;
+			this.FieldINFO = new byte[]{defaultLanguageInsideGroupCode};
 			DefaultLanguageInsideGroupCode = defaultLanguageInsideGroupCode;
 		}
 

@@ -15,8 +15,7 @@ namespace Nit.Pelsario.Comm.Command
 			FieldFC = new byte[] { 0x76 };
 			FieldPD = new byte[] { 0x05, 0x00, 0x21 };
 
-			byte[] info = new byte[33];
-			FieldINFO = info;
+			FieldINFO = new byte[33];
 		}
 
 		public ResponseOnBoardChars(byte table, byte[] bitwiseCharPresence) : this()
