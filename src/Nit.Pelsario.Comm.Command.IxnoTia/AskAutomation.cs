@@ -21,13 +21,13 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         /// <summary>
         ///Class AskAutomation
         /// </summary>
-        public AskAutomation(int AutomationTypeIN)
+        public AskAutomation(int AutomationNumberIN)
             : base()
         {
             FieldFT = Message.ASK;
             FieldFC = new byte[] { FieldFC_AskAutomation };
     	    base.FieldPD = new byte[] { 1 }; 
-            InitAsk(AutomationTypeIN);
+            InitAsk(AutomationNumberIN);
         }
         
         /// <summary>

@@ -21,14 +21,14 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// <summary>
 		/// Constructor.
 		/// </summary>
-		/// <param name="OpenFiltersTypeIN"></param>
-		public AskOpenFilters(int OpenFiltersTypeIN):base()
+		/// <param name="OpenFiltersNumberIN"></param>
+		public AskOpenFilters(int OpenFiltersNumberIN):base()
 		{
 			FieldFT = 0x7e;
 			FieldFC = new byte[] {0xcc};
 			FieldPD = new byte[] {0x01};
 
-			InitAsk(OpenFiltersTypeIN);
+			InitAsk(OpenFiltersNumberIN);
 		}
 		/// <summary>
 		/// Constructor.

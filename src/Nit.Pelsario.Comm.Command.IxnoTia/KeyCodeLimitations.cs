@@ -140,12 +140,12 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 			base.FieldPD = new byte[1] {(byte) 1};
 		}
 
-		public AskKeyCodeLimitations( int KeyCodeLimitationsTypeIN ) 
+		public AskKeyCodeLimitations( int KeyCodeNumberIN ) 
 		{
 			base.FieldFT = (byte) 126;
 			base.FieldFC = new byte[1] {(byte) 182};
 			base.FieldPD = new byte[1] {(byte) 1};
-			InitAsk( KeyCodeLimitationsTypeIN );
+			InitAsk( KeyCodeNumberIN );
 		}
 
 		private AskKeyCodeLimitations( KeyCodeLimitations sn ) : base( sn ) 
