@@ -51,10 +51,10 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         /// <summary>
         /// Set-up all the Class parameters
         /// </summary>
-        public void Init(int AutomationNumberIN, int AcitveIN, string AutomationNameIN, int TypeAutomationIN, int TypeIndexIN, string ParzIN, int InserIN, string Data_HourIN, int KeyNumberIN, int ScenarioNumberIN, string Open1IN, string Open2IN)
+        public void Init(int AutomationNumberIN, int ActiveIN, string AutomationNameIN, int TypeAutomationIN, int TypeIndexIN, string ParzIN, int InserIN, string Data_HourIN, int KeyNumberIN, int ScenarioNumberIN, string Open1IN, string Open2IN)
         {
             this.AutomationNumber = AutomationNumberIN;
-            this.Acitve = AcitveIN;
+            this.Acitve = ActiveIN;
             this.AutomationName = AutomationNameIN;
             this.TypeAutomation = TypeAutomationIN;
             this.TypeIndex = TypeIndexIN;

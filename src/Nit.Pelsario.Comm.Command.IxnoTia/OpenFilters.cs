@@ -36,13 +36,13 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// 初始化.
 		/// </summary>
 		/// <param name="OpenFiltersNumberIN"></param>
-		/// <param name="AcitveIN"></param>
+		/// <param name="ActiveIN"></param>
 		/// <param name="OpenFiltersNameIN"></param>
 		/// <param name="Open1IN"></param>
-		public void Init(int OpenFiltersNumberIN,int AcitveIN,string OpenFiltersNameIN,string Open1IN)
+		public void Init(int OpenFiltersNumberIN,int ActiveIN,string OpenFiltersNameIN,string Open1IN)
 		{
 			OpenFiltersNumber = OpenFiltersNumberIN;
-			Acitve = AcitveIN;
+			Acitve = ActiveIN;
 			OpenFiltersName = OpenFiltersNameIN;
 			Open1 = Open1IN;
 			UpdateFieldINFO();
