@@ -62,10 +62,10 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
 					if ( IDDigit > 0 ) {
 						ID = System.Text.Encoding.ASCII.GetString( temp, 1, Math.Min( IDDigit, temp.Length - 1 ) );
 					}
-					int wP3 = IDDigit + 1;
-					Level = ( wP3 < temp.Length ) ? (int) temp[wP3] : 0;
-					wP3++;
-					EndAlarm = ( wP3 < temp.Length ) ? (int) temp[wP3] : 0;
+					int offset = IDDigit + 1;
+					Level = ( offset < temp.Length ) ? (int) temp[offset] : 0;
+					offset++;
+					EndAlarm = ( offset < temp.Length ) ? (int) temp[offset] : 0;
 				}
 			}
 		}
@@ -76,18 +76,18 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
 				FieldPD[2] = (byte) length;
 				base.FieldINFO = new byte[length];
 				base.FieldINFO[0] = (byte) IDDigit;
-				int wP3 = 1;
+				int offset = 1;
 				if ( IDDigit > 0 ) {
-					int wP5 = 0;
-					for ( int i = wP3 ; i < wP3 + ID.Length; i++ ) {
-						base.FieldINFO[i] = (byte) ID[wP5];
-						wP5++;
+					int idIndex = 0;
+					for ( int i = offset ; i < offset + ID.Length; i++ ) {
+						base.FieldINFO[i] = (byte) ID[idIndex];
+						idIndex++;
 					}
 				}
-				wP3 = IDDigit + 1;
-				base.FieldINFO[wP3] = (byte) Level;
-				wP3++;
-				base.FieldINFO[wP3] = (byte) EndAlarm;
+				offset = IDDigit + 1;
+				base.FieldINFO[offset] = (byte) Level;
+				offset++;
+				base.FieldINFO[offset] = (byte) EndAlarm;
 			}
 			CalculateFCS();
 		}
