@@ -76,9 +76,9 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
                 {
                     this.KeyCodeNameName = this.KeyCodeNameName.Substring(0, 14);
                 }
-                int num = 7 + ((this.KeyCodeNameName != null) ? (this.KeyCodeNameName.Length * 2) : 0);
-                base.FieldPD[2] = (byte) num;
-                base.FieldINFO = new byte[num];
+                int infoLength = 7 + ((this.KeyCodeNameName != null) ? (this.KeyCodeNameName.Length * 2) : 0);
+                base.FieldPD[2] = (byte) infoLength;
+                base.FieldINFO = new byte[infoLength];
                 base.FieldINFO[0] = (byte) this.KeyCodeNameNumber;
                 base.FieldINFO[1] = (byte) this.Presence;
                 base.FieldINFO[2] = (byte) this.TypeofKey;
@@ -92,9 +92,9 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
                     Encoding.Unicode.GetBytes(this.KeyCodeNameName, 0, this.KeyCodeNameName.Length, base.FieldINFO, 7);
                     for (index = 7; index < base.FieldINFO.Length; index += 2)
                     {
-                        byte num3 = base.FieldINFO[index];
+                        byte swap = base.FieldINFO[index];
                         base.FieldINFO[index] = base.FieldINFO[index + 1];
-                        base.FieldINFO[index + 1] = num3;
+                        base.FieldINFO[index + 1] = swap;
                     }
                 }
             }
@@ -131,9 +131,9 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
                     {
                         for (index = 7; index < ((nameLength * 2) + 7); index += 2)
                         {
-                            byte num2 = dst[index];
+                            byte swap = dst[index];
                             dst[index] = dst[index + 1];
-                            dst[index + 1] = num2;
+                            dst[index + 1] = swap;
                         }
                         this.KeyCodeNameName = Encoding.Unicode.GetString(dst, 7, nameLength * 2);
                     }
