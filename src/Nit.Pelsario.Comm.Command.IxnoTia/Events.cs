@@ -121,8 +121,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
                     return 0;
                 }
 
-                int num = (base.FieldINFO.Length - 2) / 2;
-                return num;
+                return (base.FieldINFO.Length - 2) / 2;
             }
         }
         
