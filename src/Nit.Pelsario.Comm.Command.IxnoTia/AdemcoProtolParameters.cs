@@ -71,7 +71,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
 		}
 		
 		protected void UpdateFieldINFO() {
-			if( FieldFT != (byte) 126) {
+			if( FieldFT != Message.ASK) {
 				int	length = IDDigit + 3;
 				FieldPD[2] = (byte) length;
 				base.FieldINFO = new byte[length];
@@ -97,7 +97,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
 	public class AskAdemcoProtolParameters : AdemcoProtolParameters, IMessage, IParse
 	{
 		public AskAdemcoProtolParameters() {
-			base.FieldFT = (byte) 126;
+			base.FieldFT = Message.ASK;
 			base.FieldFC = new byte[1] {(byte) 196};
 			base.FieldPD = new byte[1] {(byte) 0};
 		}
@@ -117,13 +117,13 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
 	public class ExecuteAdemcoProtolParameters : AdemcoProtolParameters, IMessage, IParse
 	{
 		public ExecuteAdemcoProtolParameters() {
-			base.FieldFT = (byte) 125;
+			base.FieldFT = Message.EXECUTE;
 			base.FieldFC = new byte[1] {(byte) 196};
 			base.FieldPD = new byte[3] {(byte) 5, (byte) 0, (byte) 0};
 		}
 
 		public ExecuteAdemcoProtolParameters( int IDDigitIN, string IDIN, int LevelIN, int EndAlarmIN ) {
-			base.FieldFT = (byte) 125;
+			base.FieldFT = Message.EXECUTE;
 			base.FieldFC = new byte[1] {(byte) 196};
 			base.FieldPD = new byte[3] {(byte) 5, (byte) 0, (byte) 0};
 			Init( IDDigitIN, IDIN, LevelIN, EndAlarmIN );
@@ -144,13 +144,13 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
 	public class ResponseAdemcoProtolParameters : AdemcoProtolParameters, IMessage, IParse
 	{
 		public ResponseAdemcoProtolParameters() {
-			base.FieldFT = (byte) 127;
+			base.FieldFT = Message.RESPONSE;
 			base.FieldFC = new byte[1] {(byte) 196};
 			base.FieldPD = new byte[3] {(byte) 5, (byte) 0, (byte) 0};
 		}
 
 		public ResponseAdemcoProtolParameters( int IDDigitIN, string IDIN, int LevelIN, int EndAlarmIN ) {
-			base.FieldFT = (byte) 127;
+			base.FieldFT = Message.RESPONSE;
 			base.FieldFC = new byte[1] {(byte) 196};
 			base.FieldPD = new byte[3] {(byte) 5, (byte) 0, (byte) 0};
 			Init( IDDigitIN, IDIN, LevelIN, EndAlarmIN );

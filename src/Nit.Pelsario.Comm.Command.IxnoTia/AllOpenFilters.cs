@@ -73,7 +73,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 
 		protected void UpdateFieldINFO()
 		{
-			if (FieldFT == 0x7E) // Ask
+			if (FieldFT == Message.ASK) // Ask
 			{
 				base.FieldINFO = new byte[1];
 				base.FieldINFO[0] = 0;

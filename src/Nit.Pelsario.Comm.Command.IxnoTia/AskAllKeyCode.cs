@@ -41,7 +41,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 
         protected void UpdateFieldINFO()
         {
-            if (base.FieldFT == 0x7e)
+            if (base.FieldFT == Message.ASK)
             {
                 base.FieldINFO = new byte[1];
                 base.FieldINFO[0] = 0;
@@ -92,7 +92,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     {
         public AskAllKeyCode()
         {
-            base.FieldFT = 0x7e;
+            base.FieldFT = Message.ASK;
             byte[] buffer = new byte[1];
             buffer[0] = 0xb5;
             base.FieldFC = buffer;

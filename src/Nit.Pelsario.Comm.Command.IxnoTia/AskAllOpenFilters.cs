@@ -16,7 +16,7 @@ namespace Nit.Pelsario
 					public AskAllOpenFilters()
 					{
 
-						FieldFT = 0x7E;
+						FieldFT = Message.ASK;
 						FieldFC = new byte[] { 0xCB }; // That's really freaky
 						FieldPD = new byte[] { 0 }; // That's really freaky
 					}

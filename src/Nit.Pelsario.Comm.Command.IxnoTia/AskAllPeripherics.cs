@@ -12,7 +12,7 @@ namespace Nit.Pelsario.Comm.Command
 			public AskAllPeripherics()
 			{
 
-				FieldFT = 0x7E;
+				FieldFT = Message.ASK;
 				FieldFC = new byte[] { 0xB2 }; // That's really freaky
 				FieldPD = new byte[] { 0 }; // That's really freaky
 			}

@@ -9,7 +9,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     {
         public AskAllTelephoneNumbers()
         {
-            base.FieldFT = 0x7e;
+            base.FieldFT = Message.ASK;
             byte[] buffer = new byte[1];
             buffer[0] = 0xbb;
             base.FieldFC = buffer;

@@ -9,7 +9,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     {
         public AskKeyCodeName()
         {
-            base.FieldFT = 0x7e;
+            base.FieldFT = Message.ASK;
             byte[] buffer = new byte[1];
             buffer[0] = 180;
             base.FieldFC = buffer;
@@ -20,7 +20,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 
         public AskKeyCodeName(int KeyCodeNameNumberIN)
         {
-            base.FieldFT = 0x7e;
+            base.FieldFT = Message.ASK;
             byte[] buffer = new byte[1];
             buffer[0] = 180;
             base.FieldFC = buffer;

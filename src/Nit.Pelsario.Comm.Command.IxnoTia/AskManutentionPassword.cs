@@ -14,7 +14,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// </summary>
 		public AskManutentionPassword():base()
 		{
-			FieldFT = 0x7e;
+			FieldFT = Message.ASK;
 			FieldFC = new byte[] {0xb9};
 			FieldPD = new byte[] {0x01};
 		}
@@ -24,7 +24,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// <param name="PasswordNumberIN"></param>
 		public AskManutentionPassword(int PasswordNumberIN):base()
 		{
-			FieldFT = 0x7e;
+			FieldFT = Message.ASK;
 			FieldFC = new byte[] {0xb9};
 			FieldPD = new byte[] {0x01};
 

@@ -14,7 +14,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// </summary>
 		public AskOpenFilters():base()
 		{
-			FieldFT = 0x7e;
+			FieldFT = Message.ASK;
 			FieldFC = new byte[] {0xcc};
 			FieldPD = new byte[] {0x01};
 		}
@@ -24,7 +24,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// <param name="OpenFiltersNumberIN"></param>
 		public AskOpenFilters(int OpenFiltersNumberIN):base()
 		{
-			FieldFT = 0x7e;
+			FieldFT = Message.ASK;
 			FieldFC = new byte[] {0xcc};
 			FieldPD = new byte[] {0x01};
 

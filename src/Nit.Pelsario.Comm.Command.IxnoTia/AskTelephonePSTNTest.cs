@@ -14,7 +14,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// </summary>
 		public AskTelephonePSTNTest():base()
 		{
-			FieldFT = 0x7e;
+			FieldFT = Message.ASK;
 			FieldFC = new byte[] {0xc6};
 			FieldPD = new byte[] {0x00};
 			

@@ -14,7 +14,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// </summary>
 		public AskTelephonicCommand():base()
 		{
-			FieldFT = 0x7e;
+			FieldFT = Message.ASK;
 			FieldFC = new byte[] {0xc1};
 			FieldPD = new byte[] {0x01};
 		}
@@ -24,7 +24,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// <param name="TelephonicCommandIndexIN"></param>
 		public AskTelephonicCommand(int TelephonicCommandIndexIN):base()
 		{
-			FieldFT = 0x7e;
+			FieldFT = Message.ASK;
 			FieldFC = new byte[] {0xc1};
 			FieldPD = new byte[] {0x01};
 

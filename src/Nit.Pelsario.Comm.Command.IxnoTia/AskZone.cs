@@ -14,7 +14,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// </summary>
 		public AskZone():base()
 		{
-			FieldFT = 0x7e;
+			FieldFT = Message.ASK;
 			FieldFC = new byte[] {0xb1};
 			FieldPD = new byte[] {0x01};
 		}
@@ -24,7 +24,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// <param name="ZoneNumberIN">ZoneNumberIN.</param>
 		public AskZone(int ZoneNumberIN):base()
 		{
-			FieldFT = 0x7e;
+			FieldFT = Message.ASK;
 			FieldFC = new byte[] {0xb1};
 			FieldPD = new byte[] {0x01};
 

@@ -9,7 +9,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     {
         public ExecuteAllParameters()
         {
-            base.FieldFT = 0x7d;
+            base.FieldFT = Message.EXECUTE;
             byte[] buffer = new byte[1];
             buffer[0] = 0x8d;
             base.FieldFC = buffer;
@@ -21,7 +21,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 
         public ExecuteAllParameters(byte[] AllParametersIN)
         {
-            base.FieldFT = 0x7d;
+            base.FieldFT = Message.EXECUTE;
             byte[] buffer = new byte[1];
             buffer[0] = 0x8d;
             base.FieldFC = buffer;

@@ -14,7 +14,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// </summary>
 		public ExecuteManutentionPassword():base()
 		{
-			FieldFT = 0x7d;
+			FieldFT = Message.EXECUTE;
 			FieldFC = new byte[] {0xb9};
 			FieldPD = new byte[] {0x05, 0x00, 0x22};
 		}
@@ -25,7 +25,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// <param name="PasswordIN"></param>
 		public ExecuteManutentionPassword(int UserPasswordIndexIN, string PasswordIN):base()
 		{
-			FieldFT = 0x7d;
+			FieldFT = Message.EXECUTE;
 			FieldFC = new byte[] {0xb9};
 			FieldPD = new byte[] {0x05, 0x00, 0x22};
 

@@ -9,7 +9,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     {
         public ExecuteProtocol()
         {
-            base.FieldFT = 0x7d;
+            base.FieldFT = Message.EXECUTE;
             byte[] buffer = new byte[1];
             buffer[0] = 0xc2;
             base.FieldFC = buffer;
@@ -20,7 +20,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 
         public ExecuteProtocol(int ProtocolIndexIN)
         {
-            base.FieldFT = 0x7d;
+            base.FieldFT = Message.EXECUTE;
             byte[] buffer = new byte[1];
             buffer[0] = 0xc2;
             base.FieldFC = buffer;

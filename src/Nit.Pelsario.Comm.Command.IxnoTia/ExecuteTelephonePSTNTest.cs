@@ -14,7 +14,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// </summary>
 		public ExecuteTelephonePSTNTest():base()
 		{
-			FieldFT = 0x7d;
+			FieldFT = Message.EXECUTE;
 			FieldFC = new byte[] {0xc6};
 			FieldPD = new byte[] {0x01};
 		}
@@ -24,7 +24,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// <param name="FrequencyIN"></param>
 		public ExecuteTelephonePSTNTest(int FrequencyIN):base()
 		{
-			FieldFT = 0x7d;
+			FieldFT = Message.EXECUTE;
 			FieldFC = new byte[] {0xc6};
 			FieldPD = new byte[] {0x01};
 

@@ -14,7 +14,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// </summary>
 		public ExecuteTelephonicCommand():base()
 		{
-			FieldFT = 0x7d;
+			FieldFT = Message.EXECUTE;
 			FieldFC = new byte[] {0xc1};
 			FieldPD = new byte[] {0x05, 0x00, 0x22};
 		}
@@ -27,7 +27,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// <param name="OpenIN"></param>
 		public ExecuteTelephonicCommand(int TelephonicCommandIndexIN,int AbilitationIN,string TelephonicCommandNameIN,string OpenIN):base()
 		{
-			FieldFT = 0x7d;
+			FieldFT = Message.EXECUTE;
 			FieldFC = new byte[] {0xc1};
 			FieldPD = new byte[] {0x05, 0x00, 0x22};
 

@@ -105,7 +105,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		
 		protected void UpdateFieldINFO()
 		{
-			if ( FieldFT == (byte) 126) 
+			if ( FieldFT == Message.ASK) 
 			{ 
 				base.FieldINFO = new byte[1];
 				base.FieldINFO[0] = (byte) KeyCodeNumber;
@@ -135,14 +135,14 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 	{
 		public AskKeyCodeLimitations() 
 		{
-			base.FieldFT = (byte) 126;
+			base.FieldFT = Message.ASK;
 			base.FieldFC = new byte[1] {(byte) 182};
 			base.FieldPD = new byte[1] {(byte) 1};
 		}
 
 		public AskKeyCodeLimitations( int KeyCodeNumberIN ) 
 		{
-			base.FieldFT = (byte) 126;
+			base.FieldFT = Message.ASK;
 			base.FieldFC = new byte[1] {(byte) 182};
 			base.FieldPD = new byte[1] {(byte) 1};
 			InitAsk( KeyCodeNumberIN );
@@ -168,14 +168,14 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 	{
 		public ExecuteKeyCodeLimitations() 
 		{
-			base.FieldFT = (byte) 125;
+			base.FieldFT = Message.EXECUTE;
 			base.FieldFC = new byte[1] {(byte) 182};
 			base.FieldPD = new byte[3] {(byte) 5, (byte) 0, (byte) 34};
 		}
 		public ExecuteKeyCodeLimitations( int KeyCodeNumberIN, int DayNIN, int LimitNIN, int ScenarioIN, int ZoneBitmaskingIN, int Start_HIN, 
 										  int Start_MIN, int Stop_HIN, int Stop_MIN) 
 		{
-			base.FieldFT = (byte) 125;
+			base.FieldFT = Message.EXECUTE;
 			base.FieldFC = new byte[1] {(byte) 182};
 			base.FieldPD = new byte[3] {(byte) 5, (byte) 0, (byte) 34};
 			Init( KeyCodeNumberIN, DayNIN, LimitNIN, ScenarioIN, ZoneBitmaskingIN, Start_HIN, Start_MIN, Stop_HIN, Stop_MIN );
@@ -200,7 +200,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 	{
 		public ResponseKeyCodeLimitations() 
 		{
-			base.FieldFT = (byte) 127;
+			base.FieldFT = Message.RESPONSE;
 			base.FieldFC = new byte[1] {(byte) 182};
 			base.FieldPD = new byte[3] {(byte) 5, (byte) 0, (byte) 34};
 		}
@@ -208,7 +208,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		public ResponseKeyCodeLimitations( int KeyCodeNumberIN, int DayNIN, int LimitNIN, int ScenarioIN, int ZoneBitmaskingIN, int Start_HIN, 
 										  int Start_MIN, int Stop_HIN, int Stop_MIN) 
 		{
-			base.FieldFT = (byte) 127;
+			base.FieldFT = Message.RESPONSE;
 			base.FieldFC = new byte[1] {(byte) 182};
 			base.FieldPD = new byte[3] {(byte) 5, (byte) 0, (byte) 34};
 			Init( KeyCodeNumberIN, DayNIN, LimitNIN, ScenarioIN, ZoneBitmaskingIN, Start_HIN, Start_MIN, Stop_HIN, Stop_MIN );

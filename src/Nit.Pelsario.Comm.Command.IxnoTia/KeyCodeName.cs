@@ -65,7 +65,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 
         protected void UpdateFieldINFO()
         {
-            if (base.FieldFT == 0x7e)
+            if (base.FieldFT == Message.ASK)
             {
                 base.FieldINFO = new byte[1];
                 base.FieldINFO[0] = (byte) this.KeyCodeNameNumber;

@@ -54,7 +54,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		}
 		
 		protected void UpdateFieldINFO() {
-			if ( FieldFT != (byte) 126) { 
+			if ( FieldFT != Message.ASK) { 
 				FieldPD[0] = 1;
 				base.FieldINFO = new byte[1];
 				base.FieldINFO[0] = (byte) AbilitationState;
@@ -67,7 +67,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 	public class AskOpenFiltersAbilitation: OpenFiltersAbilitation, IMessage, IParse
 	{
 		public AskOpenFiltersAbilitation() {
-			base.FieldFT = (byte) 126;
+			base.FieldFT = Message.ASK;
 			base.FieldFC = new byte[1] {(byte) 202};
 			base.FieldPD = new byte[1] {(byte) 0};
 		}
@@ -88,13 +88,13 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 	public class ExecuteOpenFiltersAbilitation: OpenFiltersAbilitation, IMessage, IParse
 	{
 		public ExecuteOpenFiltersAbilitation() {
-			base.FieldFT = (byte) 125;
+			base.FieldFT = Message.EXECUTE;
 			base.FieldFC = new byte[1] {(byte) 202};
 			base.FieldPD = new byte[1] {(byte) 1};
 		}
 
 		public ExecuteOpenFiltersAbilitation( int AbilitationStateIN ) {
-			base.FieldFT = (byte) 125;
+			base.FieldFT = Message.EXECUTE;
 			base.FieldFC = new byte[1] {(byte) 202};
 			base.FieldPD = new byte[1] {(byte) 1};
 			Init( AbilitationStateIN );
@@ -115,13 +115,13 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 	public class ResponseOpenFiltersAbilitation: OpenFiltersAbilitation, IMessage, IParse
 	{
 		public ResponseOpenFiltersAbilitation() {
-			base.FieldFT = (byte) 127;
+			base.FieldFT = Message.RESPONSE;
 			base.FieldFC = new byte[1] {(byte) 202};
 			base.FieldPD = new byte[1] {(byte) 1};
 		}
 
 		public ResponseOpenFiltersAbilitation( int AbilitationStateIN ) {
-			base.FieldFT = (byte) 127;
+			base.FieldFT = Message.RESPONSE;
 			base.FieldFC = new byte[1] {(byte) 202};
 			base.FieldPD = new byte[1] {(byte) 1};
 			Init( AbilitationStateIN );
