@@ -155,7 +155,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
             }
         }
         protected void UpdateFieldINFO() {
-            if ((base.FieldFT == 126)) {
+            if ((base.FieldFT == Message.ASK)) {
                 base.FieldINFO = new byte[1];
                 base.FieldINFO[0] = ((byte)(this.TelephonNumberIndex));
             }
@@ -393,7 +393,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
             }
         }
         protected void UpdateFieldINFO() {
-            if ((base.FieldFT == 126)) {
+            if ((base.FieldFT == Message.ASK)) {
                 base.FieldINFO = new byte[1];
                 base.FieldINFO[0] = ((byte)(this.PeriphericsNumber));
             }
@@ -717,7 +717,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
             }
         }
         protected void UpdateFieldINFO() {
-            if ((base.FieldFT == 126)) {
+            if ((base.FieldFT == Message.ASK)) {
                 base.FieldINFO = new byte[1];
                 base.FieldINFO[0] = ((byte)(this.CallingStructureType));
             }

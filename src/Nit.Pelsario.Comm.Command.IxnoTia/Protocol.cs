@@ -46,7 +46,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 
         protected void UpdateFieldINFO()
         {
-            if (base.FieldFT != 0x7e)
+            if (base.FieldFT != Message.ASK)
             {
                 base.FieldPD[0] = 1;
                 base.FieldINFO = new byte[1];

@@ -98,7 +98,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// </summary>
 		protected void UpdateFieldINFO()
 		{
-			if (FieldFT != 0x7e)
+			if (FieldFT != Message.ASK)
 			{
 				base.FieldPD[0] = 0x01;
 				base.FieldINFO = new byte[1];

@@ -146,7 +146,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// </summary>
 		protected void UpdateFieldINFO()
 		{
-			if (FieldFT == 0x7e)
+			if (FieldFT == Message.ASK)
 			{
 				base.FieldINFO = new byte[1];
 				base.FieldINFO[0] = (byte)TelephonicCommandIndex;

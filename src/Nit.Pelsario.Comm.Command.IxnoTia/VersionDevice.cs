@@ -83,7 +83,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		
 		protected void UpdateFieldINFO()
 		{
-			if( FieldFT == (byte) 126) 
+			if( FieldFT == Message.ASK) 
 			{ 
 				base.FieldINFO = new byte[1];
 				base.FieldINFO[0] = (byte) PeriphericNumber;
