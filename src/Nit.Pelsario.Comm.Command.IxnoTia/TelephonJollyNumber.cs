@@ -57,31 +57,31 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
 					Array.Copy( value, temp, value.Length );
 					TelephonNumberIndex = (int) temp[0];
 					Existence = ( temp.Length > 1 ) ? (int) temp[1] : 0;
-					int wP3Temp = 0;
-					wP3Temp = 2;
-					int telephonLenT = ( wP3Temp < temp.Length ) ? (int) temp[wP3Temp] : 0;
+					int pos = 0;
+					pos = 2;
+					int nameLength = ( pos < temp.Length ) ? (int) temp[pos] : 0;
 					TelephonNumberName = "";
-					int wP3;
-					byte wP5;
-					if ( telephonLenT > 0 ) {
-						wP3Temp++;
-						telephonLenT = Math.Min( telephonLenT, ( temp.Length - wP3Temp ) / 2 );
-						for ( wP3 = wP3Temp; wP3 < wP3Temp + telephonLenT * 2; wP3 += 2 ) {
-							wP5				= temp[wP3];
-							temp[wP3]		= temp[wP3+1];
-							temp[wP3+1]	= wP5;
+					int i;
+					byte swap;
+					if ( nameLength > 0 ) {
+						pos++;
+						nameLength = Math.Min( nameLength, ( temp.Length - pos ) / 2 );
+						for ( i = pos; i < pos + nameLength * 2; i += 2 ) {
+							swap				= temp[i];
+							temp[i]		= temp[i+1];
+							temp[i+1]	= swap;
 						}
-						TelephonNumberName = System.Text.Encoding.Unicode.GetString( temp, wP3Temp, telephonLenT * 2 );
-						wP3Temp += telephonLenT * 2;
+						TelephonNumberName = System.Text.Encoding.Unicode.GetString( temp, pos, nameLength * 2 );
+						pos += nameLength * 2;
 					} else {
-						wP3Temp++;
+						pos++;
 					}
-					int telephonLenD = ( wP3Temp < temp.Length ) ? (int) temp[wP3Temp] : 0;
+					int dataLength = ( pos < temp.Length ) ? (int) temp[pos] : 0;
 					TelephonNumberData = "";
-					if ( telephonLenD > 0 ) {
-						wP3Temp++;
-						telephonLenD = Math.Min( telephonLenD, temp.Length - wP3Temp );
-						TelephonNumberData = System.Text.Encoding.ASCII.GetString( temp, wP3Temp, telephonLenD );
+					if ( dataLength > 0 ) {
+						pos++;
+						dataLength = Math.Min( dataLength, temp.Length - pos );
+						TelephonNumberData = System.Text.Encoding.ASCII.GetString( temp, pos, dataLength );
 					}
 				}
 			}
@@ -99,28 +99,28 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
 				base.FieldINFO = new byte[length];
 				base.FieldINFO[0] = (byte) TelephonNumberIndex;
 				base.FieldINFO[1] = (byte) Existence;
-				int wP3 = 0;
-				wP3 = 2;
+				int pos = 0;
+				pos = 2;
 				if ( TelephonNumberName != null ) {
-					base.FieldINFO[wP3] = (byte) TelephonNumberName.Length;
-					wP3++;
-					System.Text.Encoding.Unicode.GetBytes( TelephonNumberName, 0, TelephonNumberName.Length, base.FieldINFO, wP3 );
-					for ( int i = wP3 ; i < wP3 + TelephonNumberName.Length * 2; i +=2 ) {
-						byte wP4 = base.FieldINFO[i];
+					base.FieldINFO[pos] = (byte) TelephonNumberName.Length;
+					pos++;
+					System.Text.Encoding.Unicode.GetBytes( TelephonNumberName, 0, TelephonNumberName.Length, base.FieldINFO, pos );
+					for ( int i = pos ; i < pos + TelephonNumberName.Length * 2; i +=2 ) {
+						byte swap = base.FieldINFO[i];
 						base.FieldINFO[i] = base.FieldINFO[i+1];
-						base.FieldINFO[i+1] = wP4;
+						base.FieldINFO[i+1] = swap;
 					}
-					wP3 += TelephonNumberName.Length * 2;
+					pos += TelephonNumberName.Length * 2;
 				} else {
-					wP3++;
+					pos++;
 				}
 				if ( TelephonNumberData != null ) {
-					base.FieldINFO[wP3] = (byte) TelephonNumberData.Length;
-					wP3++;
-					int wP5 = 0;
-					for ( int i = wP3 ; i < wP3 + TelephonNumberData.Length; i++ ) {
-						base.FieldINFO[i] = (byte) TelephonNumberData[wP5];
-						wP5++;
+					base.FieldINFO[pos] = (byte) TelephonNumberData.Length;
+					pos++;
+					int charIndex = 0;
+					for ( int i = pos ; i < pos + TelephonNumberData.Length; i++ ) {
+						base.FieldINFO[i] = (byte) TelephonNumberData[charIndex];
+						charIndex++;
 					}
 				}
 			}
