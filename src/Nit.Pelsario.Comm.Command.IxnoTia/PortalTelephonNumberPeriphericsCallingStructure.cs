@@ -704,14 +704,14 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
                         j = (j + 1);
                     }
 
-                    int intTempTelephonNumberData = ((int)(temp[j]));
+                    int intTempOpen = ((int)(temp[j]));
                     this.Open = string.Empty;
-                    if ((intTempTelephonNumberData > 0)) {
+                    if ((intTempOpen > 0)) {
                         j = (j + 1);
                         this.Open = System.Text.Encoding.ASCII.GetString(
                                     temp, 
                                     j, 
-                                    intTempTelephonNumberData);
+                                    intTempOpen);
                     }
                 }
             }
