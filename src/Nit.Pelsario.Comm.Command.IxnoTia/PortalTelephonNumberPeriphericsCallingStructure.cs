@@ -7,9 +7,9 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
     public class ExecutePortalProtocolParameters:PortalProtocolParameters,IMessage,IParse
     {
         public ExecutePortalProtocolParameters() {
-            base.FieldFT = ((byte)(125));
+            base.FieldFT = Message.EXECUTE;
             byte[] tempFC = new byte[1];
-            tempFC[0] = ((byte)(195));
+            tempFC[0] = FieldFC_AskPortalProtocolParameters;
             base.FieldFC = tempFC;
             byte[] tempPD = new byte[3];
             tempPD[0] = ((byte)(5));
@@ -17,9 +17,9 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
             base.FieldPD = tempPD;
         }
         public ExecutePortalProtocolParameters(int PasswordDigitIN, string PasswordIN, int IDDigitIN, string IDIN) {
-            base.FieldFT = ((byte)(125));
+            base.FieldFT = Message.EXECUTE;
             byte[] tempFC = new byte[1];
-            tempFC[0] = ((byte)(195));
+            tempFC[0] = FieldFC_AskPortalProtocolParameters;
             base.FieldFC = tempFC;
             byte[] tempPD = new byte[3];
             tempPD[0] = ((byte)(5));
@@ -42,9 +42,9 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
     public class ResponsePortalProtocolParameters:PortalProtocolParameters,IMessage,IParse
     {
         public ResponsePortalProtocolParameters() {
-            base.FieldFT = ((byte)(127));
+            base.FieldFT = Message.RESPONSE;
             byte[] tempFC = new byte[1];
-            tempFC[0] = ((byte)(195));
+            tempFC[0] = FieldFC_AskPortalProtocolParameters;
             base.FieldFC = tempFC;
             byte[] tempPD = new byte[3];
             tempPD[0] = ((byte)(5));
@@ -52,9 +52,9 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
             base.FieldPD = tempPD;
         }
         public ResponsePortalProtocolParameters(int PasswordDigitIN, string PasswordIN, int IDDigitIN, string IDIN) {
-            base.FieldFT = ((byte)(127));
+            base.FieldFT = Message.RESPONSE;
             byte[] tempFC = new byte[1];
-            tempFC[0] = ((byte)(195));
+            tempFC[0] = FieldFC_AskPortalProtocolParameters;
             base.FieldFC = tempFC;
             byte[] tempPD = new byte[3];
             tempPD[0] = ((byte)(5));
@@ -215,7 +215,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
     public class AskTelephonNumber:TelephonNumber,IMessage,IParse
     {
         public AskTelephonNumber() {
-            base.FieldFT = ((byte)(126));
+            base.FieldFT = Message.ASK;
             byte[] tempFC = new byte[1];
             tempFC[0] = ((byte)(186));
             base.FieldFC = tempFC;
@@ -224,7 +224,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
             base.FieldPD = tempPD;
         }
         public AskTelephonNumber(int TelephonNumberIndexIN) {
-            base.FieldFT = ((byte)(126));
+            base.FieldFT = Message.ASK;
             byte[] tempFC = new byte[1];
             tempFC[0] = ((byte)(186));
             base.FieldFC = tempFC;
@@ -248,7 +248,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
     public class ExecuteTelephonNumber:TelephonNumber,IMessage,IParse
     {
         public ExecuteTelephonNumber() {
-            base.FieldFT = ((byte)(125));
+            base.FieldFT = Message.EXECUTE;
             byte[] tempFC = new byte[1];
             tempFC[0] = ((byte)(186));
             base.FieldFC = tempFC;
@@ -258,7 +258,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
             base.FieldPD = tempPD;
         }
         public ExecuteTelephonNumber(int TelephonNumberIndexIN, int ExistenceIN, string TelephonNumberNameIN, string TelephonNumberDataIN) {
-            base.FieldFT = ((byte)(125));
+            base.FieldFT = Message.EXECUTE;
             byte[] tempFC = new byte[1];
             tempFC[0] = ((byte)(186));
             base.FieldFC = tempFC;
@@ -283,7 +283,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
     public class ResponseTelephonNumber:TelephonNumber,IMessage,IParse
     {
         public ResponseTelephonNumber() {
-            base.FieldFT = ((byte)(127));
+            base.FieldFT = Message.RESPONSE;
             byte[] tempFC = new byte[1];
             tempFC[0] = ((byte)(186));
             base.FieldFC = tempFC;
@@ -293,7 +293,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
             base.FieldPD = tempPD;
         }
         public ResponseTelephonNumber(int TelephonNumberIndexIN, int ExistenceIN, string TelephonNumberNameIN, string TelephonNumberDataIN) {
-            base.FieldFT = ((byte)(127));
+            base.FieldFT = Message.RESPONSE;
             byte[] tempFC = new byte[1];
             tempFC[0] = ((byte)(186));
             base.FieldFC = tempFC;
@@ -433,7 +433,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
     public class AskPeripherics:Peripherics,IMessage,IParse
     {
         public AskPeripherics() {
-            base.FieldFT = ((byte)(126));
+            base.FieldFT = Message.ASK;
             byte[] tempFC = new byte[1];
             tempFC[0] = ((byte)(176));
             base.FieldFC = tempFC;
@@ -442,7 +442,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
             base.FieldPD = tempPD;
         }
         public AskPeripherics(int PeriphericsNumberIN) {
-            base.FieldFT = ((byte)(126));
+            base.FieldFT = Message.ASK;
             byte[] tempFC = new byte[1];
             tempFC[0] = ((byte)(176));
             base.FieldFC = tempFC;
@@ -466,7 +466,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
     public class ExecutePeripherics:Peripherics,IMessage,IParse
     {
         public ExecutePeripherics() {
-            base.FieldFT = ((byte)(125));
+            base.FieldFT = Message.EXECUTE;
             byte[] tempFC = new byte[1];
             tempFC[0] = ((byte)(176));
             base.FieldFC = tempFC;
@@ -476,7 +476,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
             base.FieldPD = tempPD;
         }
         public ExecutePeripherics(int PeriphericsNumberIN, int PresenceIN, int TypePerifIN, int AbilitationIN, int RetardedIN, string PeriphericsNameIN) {
-            base.FieldFT = ((byte)(125));
+            base.FieldFT = Message.EXECUTE;
             byte[] tempFC = new byte[1];
             tempFC[0] = ((byte)(176));
             base.FieldFC = tempFC;
@@ -501,7 +501,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
     public class ResponsePeripherics:Peripherics,IMessage,IParse
     {
         public ResponsePeripherics() {
-            base.FieldFT = ((byte)(127));
+            base.FieldFT = Message.RESPONSE;
             byte[] tempFC = new byte[1];
             tempFC[0] = ((byte)(176));
             base.FieldFC = tempFC;
@@ -511,7 +511,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
             base.FieldPD = tempPD;
         }
         public ResponsePeripherics(int PeriphericsNumberIN, int PresenceIN, int TypePerifIN, int AbilitationIN, int RetardedIN, string PeriphericsNameIN) {
-            base.FieldFT = ((byte)(127));
+            base.FieldFT = Message.RESPONSE;
             byte[] tempFC = new byte[1];
             tempFC[0] = ((byte)(176));
             base.FieldFC = tempFC;
@@ -536,7 +536,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
     public class ResponsePeriphericsEmpty:Peripherics,IMessage,IParse
     {
         public ResponsePeriphericsEmpty() {
-            base.FieldFT = ((byte)(127));
+            base.FieldFT = Message.RESPONSE;
             byte[] tempFC = new byte[1];
             tempFC[0] = ((byte)(176));
             base.FieldFC = tempFC;
@@ -545,7 +545,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
             base.FieldPD = tempPD;
         }
         public ResponsePeriphericsEmpty(int PeriphericsNumberIN, int PresenceIN, int TypePerifIN, int AbilitationIN, int RetardedIN, string PeriphericsNameIN) {
-            base.FieldFT = ((byte)(127));
+            base.FieldFT = Message.RESPONSE;
             byte[] tempFC = new byte[1];
             tempFC[0] = ((byte)(176));
             base.FieldFC = tempFC;
@@ -820,7 +820,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
     public class AskCallingStructure:CallingStructure,IMessage,IParse
     {
         public AskCallingStructure() {
-            base.FieldFT = ((byte)(126));
+            base.FieldFT = Message.ASK;
             byte[] tempFC = new byte[1];
             tempFC[0] = ((byte)(189));
             base.FieldFC = tempFC;
@@ -829,7 +829,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
             base.FieldPD = tempPD;
         }
         public AskCallingStructure(int CallingStructureTypeIN) {
-            base.FieldFT = ((byte)(126));
+            base.FieldFT = Message.ASK;
             byte[] tempFC = new byte[1];
             tempFC[0] = ((byte)(189));
             base.FieldFC = tempFC;
@@ -853,7 +853,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
     public class ExecuteCallingStructure:CallingStructure,IMessage,IParse
     {
         public ExecuteCallingStructure() {
-            base.FieldFT = ((byte)(125));
+            base.FieldFT = Message.EXECUTE;
             byte[] tempFC = new byte[1];
             tempFC[0] = ((byte)(189));
             base.FieldFC = tempFC;
@@ -863,7 +863,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
             base.FieldPD = tempPD;
         }
         public ExecuteCallingStructure(int CallingStructureTypeIN, int AbilitationIN, int NumberTelephonetoCallIN, int IndexCall1IN, int IndexContactsCall1IN, int IndexCall2IN, int IndexContactsCall2IN, int IndexCall3IN, int IndexContactsCall3IN, int IndexCall4IN, int IndexContactsCall4IN, string CallingStructureNameIN, string OpenIN) {
-            base.FieldFT = ((byte)(125));
+            base.FieldFT = Message.EXECUTE;
             byte[] tempFC = new byte[1];
             tempFC[0] = ((byte)(189));
             base.FieldFC = tempFC;
@@ -901,7 +901,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
     public class ResponseCallingStructure:CallingStructure,IMessage,IParse
     {
         public ResponseCallingStructure() {
-            base.FieldFT = ((byte)(127));
+            base.FieldFT = Message.RESPONSE;
             byte[] tempFC = new byte[1];
             tempFC[0] = ((byte)(189));
             base.FieldFC = tempFC;
@@ -911,7 +911,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
             base.FieldPD = tempPD;
         }
         public ResponseCallingStructure(int CallingStructureTypeIN, int AbilitationIN, int NumberTelephonetoCallIN, int IndexCall1IN, int IndexContactsCall1IN, int IndexCall2IN, int IndexContactsCall2IN, int IndexCall3IN, int IndexContactsCall3IN, int IndexCall4IN, int IndexContactsCall4IN, string CallingStructureNameIN, string OpenIN) {
-            base.FieldFT = ((byte)(127));
+            base.FieldFT = Message.RESPONSE;
             byte[] tempFC = new byte[1];
             tempFC[0] = ((byte)(189));
             base.FieldFC = tempFC;

@@ -131,13 +131,13 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
 	[Guid("61b14e1e-f113-4107-bac9-01469d09e4fc")]
 	public class AskTelephonJollyNumber : TelephonJollyNumber, IMessage, IParse {
 		public AskTelephonJollyNumber() {
-			base.FieldFT = (byte) 126;
+			base.FieldFT = Message.ASK;
 			base.FieldFC = new byte[ 1 ] {(byte) 188};
 			base.FieldPD = new byte[ 1 ] {(byte) 1};
 		}
 
 		public AskTelephonJollyNumber( int TelephonNumberIndexIN ) {
-			base.FieldFT = (byte) 126;
+			base.FieldFT = Message.ASK;
 			base.FieldFC = new byte[ 1 ] {(byte) 188};
 			base.FieldPD = new byte[ 1 ] {(byte) 1};
 			InitAsk( TelephonNumberIndexIN );
@@ -155,7 +155,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
 	[Guid("c11a35d7-3194-4483-995b-d869576fd79c")]
 	public class ExecuteTelephonJollyNumber : TelephonJollyNumber, IMessage, IParse {
 		public ExecuteTelephonJollyNumber() {
-			base.FieldFT = (byte) 125;
+			base.FieldFT = Message.EXECUTE;
 			base.FieldFC = new byte[ 1 ] {(byte) 188};
 			base.FieldPD = new byte[ 3 ] {(byte) 5, (byte) 0, (byte) 34};
 		}
@@ -163,7 +163,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
 		public ExecuteTelephonJollyNumber( int TelephonNumberIndexIN, int ExistenceIN,
 														string TelephonNumberNameIN, string TelephonNumberDataIN ) {
 
-			base.FieldFT = (byte) 125;
+			base.FieldFT = Message.EXECUTE;
 			base.FieldFC = new byte[ 1 ] {(byte) 188};
 			base.FieldPD = new byte[ 3 ] {(byte) 5, (byte) 0, (byte) 34};
 			Init( TelephonNumberIndexIN, ExistenceIN, TelephonNumberNameIN, TelephonNumberDataIN );
@@ -181,7 +181,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
 	[Guid("8dfa8fe5-465e-43a6-acfa-6b4619dea181")]
 	public class ResponseTelephonJollyNumber : TelephonJollyNumber, IMessage, IParse {
 		public ResponseTelephonJollyNumber() {
-			base.FieldFT = (byte) 127;
+			base.FieldFT = Message.RESPONSE;
 			base.FieldFC = new byte[ 1 ] {(byte) 188};
 			base.FieldPD = new byte[ 3 ] {(byte) 5, (byte) 0, (byte) 34};
 		}
@@ -189,7 +189,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
 		public ResponseTelephonJollyNumber( int TelephonNumberIndexIN, int ExistenceIN,
 														string TelephonNumberNameIN, string TelephonNumberDataIN ) {
 
-			base.FieldFT = (byte) 127;
+			base.FieldFT = Message.RESPONSE;
 			base.FieldFC = new byte[ 1 ] {(byte) 188};
 			base.FieldPD = new byte[ 3 ] {(byte) 5, (byte) 0, (byte) 34};
 			Init( TelephonNumberIndexIN, ExistenceIN, TelephonNumberNameIN, TelephonNumberDataIN );

@@ -100,14 +100,14 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 	{
 		public AskVersionDevice() 
 		{
-			base.FieldFT = (byte) 126;
+			base.FieldFT = Message.ASK;
 			base.FieldFC = new byte[1] {(byte) 200};
 			base.FieldPD = new byte[1] {(byte) 1};
 		}
 
 		public AskVersionDevice( int PeriphericNumberIN ) 
 		{
-			base.FieldFT = (byte) 126;
+			base.FieldFT = Message.ASK;
 			base.FieldFC =  new byte[1] {(byte) 200};
 			base.FieldPD = new byte[1] {(byte) 1};
 			InitAsk( PeriphericNumberIN );
@@ -133,14 +133,14 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 	{
 		public ResponseVersionDevice() 
 		{
-			base.FieldFT = (byte) 127;
+			base.FieldFT = Message.RESPONSE;
 			base.FieldFC = new byte[1] {(byte) 200};
 			base.FieldPD = new byte[1] {(byte) 4};
 		}
 
 		public ResponseVersionDevice( int PeriphericNumberIN, int IsRetardedIN, int VersionHIN, int VersionLIN )
 		{
-			base.FieldFT = (byte) 127;
+			base.FieldFT = Message.RESPONSE;
 			base.FieldFC = new byte[1] {(byte) 200};
 			base.FieldPD = new byte[1] {(byte) 4};
 			Init( PeriphericNumberIN, IsRetardedIN, VersionHIN, VersionLIN );
