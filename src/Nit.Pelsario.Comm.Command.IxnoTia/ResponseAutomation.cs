@@ -21,7 +21,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         /// <summary>
         ///Class ResponseAutomation
         /// </summary>
-        public ResponseAutomation(int AutomationNumberIN, int AcitveIN, string AutomationNameIN, 
+        public ResponseAutomation(int AutomationNumberIN, int ActiveIN, string AutomationNameIN, 
             int TypeAutomationIN, int TypeIndexIN, string ParzIN, int InserIN, string Data_HourIN,
             int KeyNumberIN, int ScenarioNumberIN, string Open1IN, string Open2IN)
             : base()
@@ -29,7 +29,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
             FieldFT = Message.RESPONSE;
             FieldFC = new byte[] { FieldFC_AskAutomation };
             base.FieldPD = new byte[] { 5, 0, 34 }; 
-            this.Init( AutomationNumberIN, AcitveIN,AutomationNameIN,
+            this.Init( AutomationNumberIN, ActiveIN,AutomationNameIN,
             TypeAutomationIN, TypeIndexIN, ParzIN, InserIN, Data_HourIN,
             KeyNumberIN, ScenarioNumberIN, Open1IN, Open2IN);
         }

@@ -22,16 +22,16 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// Constructor.
 		/// </summary>
 		/// <param name="OpenFiltersNumberIN"></param>
-		/// <param name="AcitveIN"></param>
+		/// <param name="ActiveIN"></param>
 		/// <param name="OpenFiltersNameIN"></param>
 		/// <param name="Open1IN"></param>
-		public ResponseOpenFilters(int OpenFiltersNumberIN,int AcitveIN,string OpenFiltersNameIN,string Open1IN):base()
+		public ResponseOpenFilters(int OpenFiltersNumberIN,int ActiveIN,string OpenFiltersNameIN,string Open1IN):base()
 		{
 			FieldFT = 0x7f;
 			FieldFC = new byte[] {0xcc};
 			FieldPD = new byte[] {0x05, 0x00, 0x22};
 
-			Init(OpenFiltersNumberIN,AcitveIN,OpenFiltersNameIN,Open1IN);
+			Init(OpenFiltersNumberIN,ActiveIN,OpenFiltersNameIN,Open1IN);
 		}
 		/// <summary>
 		/// Constructor.
