@@ -44,11 +44,11 @@ namespace Nit.Pelsario.Comm.Command
 			ref byte[] bitmapArray
 		)
 		{
-			long l = 0;
+			long bitmapLength = 0;
 			long dataInLen = widthPixel * heightPixel + 4;
 
 			if (bitmapArray != null)
-				l = bitmapArray.Length;
+				bitmapLength = bitmapArray.Length;
 
 			//FT Frame Type
 			FieldFT = Message.EXECUTE;
@@ -61,12 +61,12 @@ namespace Nit.Pelsario.Comm.Command
 				(byte)(dataInLen >> 0)
 			};
 
-			byte[] tmp = new byte[4 + l];
+			byte[] tmp = new byte[4 + bitmapLength];
 			tmp[0] = (byte)(iconProgressiveIndex >> 8);
 			tmp[1] = (byte)(iconProgressiveIndex >> 0);
 			tmp[2] = widthPixel;
 			tmp[3] = heightPixel;
-			for(int i=0; i<l; i++)
+			for(int i=0; i<bitmapLength; i++)
 				tmp[i + 4] = bitmapArray[i];
 			
 			base.FieldINFO = tmp;

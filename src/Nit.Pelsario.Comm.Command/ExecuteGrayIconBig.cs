@@ -44,11 +44,11 @@ namespace Nit.Pelsario.Comm.Command
 			ref byte[] bitmapArray
 		)
 		{
-			long l = 0;
+			long bitmapLength = 0;
 			long dataInLen = widthPixel * heightPixel + 6;
 
 			if (bitmapArray != null)
-				l = bitmapArray.Length;
+				bitmapLength = bitmapArray.Length;
 
 			//FT Frame Type
 			FieldFT = Message.EXECUTE;
@@ -61,14 +61,14 @@ namespace Nit.Pelsario.Comm.Command
 				(byte)(dataInLen >> 0)
 			};
 
-			byte[] tmp = new byte[6 + l];
+			byte[] tmp = new byte[6 + bitmapLength];
 			tmp[0] = (byte)(iconProgressiveIndex >> 8);
 			tmp[1] = (byte)(iconProgressiveIndex >> 0);
 			tmp[2] = (byte)(widthPixel >> 8);
 			tmp[3] = (byte)(widthPixel >> 0);
 			tmp[4] = (byte)(heightPixel >> 8);
 			tmp[5] = (byte)(heightPixel >> 0);
-			for(int i=0; i<l; i++)
+			for(int i=0; i<bitmapLength; i++)
 				tmp[i + 6] = bitmapArray[i];
 			
 			base.FieldINFO = tmp;

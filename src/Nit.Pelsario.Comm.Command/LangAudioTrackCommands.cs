@@ -53,19 +53,19 @@ namespace Nit.Pelsario.Comm.Command {
 			FieldFC = new byte[] {115};
 			FieldPD = new byte[] {0x05, (byte) (dataLen >> 8), (byte) (dataLen)};
 
-			byte[] retVal = new byte[5 + samplesLength];
+			byte[] info = new byte[5 + samplesLength];
 			
-			retVal[0] = (byte) (index >> 8);
-			retVal[1] = (byte) (index);
-			retVal[2] = languageIndex;
-			retVal[3] = audioFlagsAndSampleBits;
-			retVal[4] = sampleFrequency;
+			info[0] = (byte) (index >> 8);
+			info[1] = (byte) (index);
+			info[2] = languageIndex;
+			info[3] = audioFlagsAndSampleBits;
+			info[4] = sampleFrequency;
 
 			for (int i = 0; i < samplesLength; i++) {
-				retVal[5+i] = samples[i];
+				info[5+i] = samples[i];
 			}
 
-			base.FieldINFO = retVal;
+			base.FieldINFO = info;
 
 			this.Index = index;
 			this.LanguageIndex = languageIndex;
@@ -204,19 +204,19 @@ namespace Nit.Pelsario.Comm.Command {
 			FieldFC = new byte[] {115};
 			FieldPD = new byte[] {0x05, (byte) (dataLen >> 8), (byte) (dataLen)};
 
-			byte[] retVal = new byte[5 + samplesLength];
+			byte[] info = new byte[5 + samplesLength];
 			
-			retVal[0] = (byte) (index >> 8);
-			retVal[1] = (byte) (index);
-			retVal[2] = languageIndex;
-			retVal[3] = audioFlagsAndSampleBits;
-			retVal[4] = sampleFrequency;
+			info[0] = (byte) (index >> 8);
+			info[1] = (byte) (index);
+			info[2] = languageIndex;
+			info[3] = audioFlagsAndSampleBits;
+			info[4] = sampleFrequency;
 
 			for (int i = 0; i < samplesLength; i++) {
-				retVal[5+i] = samples[i];
+				info[5+i] = samples[i];
 			}
 
-			base.FieldINFO = retVal;
+			base.FieldINFO = info;
 
 			this.Index = index;
 			this.LanguageIndex = languageIndex;

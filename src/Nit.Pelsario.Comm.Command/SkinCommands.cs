@@ -109,12 +109,12 @@ namespace Nit.Pelsario.Comm.Command {
 		public void Init(byte btSkinCode, byte version, byte release, byte build) {
 			FieldFC = new byte[] {100};
 			FieldPD = new byte[] {0x04};
-			byte[] retVal = new byte[4];
-			retVal[0] = btSkinCode;
-			retVal[1] = version;
-			retVal[2] = release;
-			retVal[3] = build;
-			FieldINFO = retVal;
+			byte[] info = new byte[4];
+			info[0] = btSkinCode;
+			info[1] = version;
+			info[2] = release;
+			info[3] = build;
+			FieldINFO = info;
 			this.BTSkinCode = btSkinCode;
 			this.Version = version;
 			this.Release = release;
@@ -204,12 +204,12 @@ namespace Nit.Pelsario.Comm.Command {
 		public void Init(byte btSkinCode, byte version, byte release, byte build) {
 			FieldFC = new byte[] {100};
 			FieldPD = new byte[] {0x04};
-			byte[] retVal = new byte[4];
-			retVal[0] = btSkinCode;
-			retVal[1] = version;
-			retVal[2] = release;
-			retVal[3] = build;
-			FieldINFO = retVal;
+			byte[] info = new byte[4];
+			info[0] = btSkinCode;
+			info[1] = version;
+			info[2] = release;
+			info[3] = build;
+			FieldINFO = info;
 			this.BTSkinCode = btSkinCode;
 			this.Version = version;
 			this.Release = release;
