@@ -9,7 +9,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     {
         public ResponseAllKeyCode()
         {
-            base.FieldFT = 0x7f;
+            base.FieldFT = Message.RESPONSE;
             byte[] buffer = new byte[1];
             buffer[0] = 0xb5;
             base.FieldFC = buffer;
@@ -21,7 +21,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 
         public ResponseAllKeyCode(byte[] AllKeyCodeIN)
         {
-            base.FieldFT = 0x7f;
+            base.FieldFT = Message.RESPONSE;
             byte[] buffer = new byte[1];
             buffer[0] = 0xb5;
             base.FieldFC = buffer;

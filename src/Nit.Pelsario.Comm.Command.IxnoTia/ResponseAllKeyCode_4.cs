@@ -9,7 +9,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     {
         public ResponseAllKeyCode_4()
         {
-            base.FieldFT = 0x7f;
+            base.FieldFT = Message.RESPONSE;
             byte[] buffer = new byte[1];
             buffer[0] = 0xb5;
             base.FieldFC = buffer;
@@ -20,7 +20,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 
         public ResponseAllKeyCode_4(byte[] AllKeyCodeIN)
         {
-            base.FieldFT = 0x7f;
+            base.FieldFT = Message.RESPONSE;
             byte[] buffer = new byte[1];
             buffer[0] = 0xb5;
             base.FieldFC = buffer;

@@ -15,14 +15,14 @@ namespace Nit.Pelsario
 
 					public ResponseAllOpenFilters()
 					{
-						FieldFT = 0x7F;
+						FieldFT = Message.RESPONSE;
 						FieldFC = new byte[] { 0xCB }; // That's really freaky
 					    FieldPD = new byte[] { 5, 0, 0x22 }; // That's really freaky
 					}
 
 					public ResponseAllOpenFilters( byte[] AllOpenFiltersIN )
 					{
-						FieldFT = 0x7F;
+						FieldFT = Message.RESPONSE;
 						FieldFC = new byte[] { 0xCB }; // That's really freaky
 						FieldPD = new byte[] { 5, 0, 0x22 }; // That's really freaky
 						

@@ -11,14 +11,14 @@ namespace Nit.Pelsario.Comm.Command
 
 			public ResponseAllOpenFilters_1()
 			{
-				FieldFT = 0x7F;
+				FieldFT = Message.RESPONSE;
 				FieldFC = new byte[] { 0xCB }; // That's really freaky
 				FieldPD = new byte[] { 1 }; // That's really freaky
 			}
 
 			public ResponseAllOpenFilters_1( byte[] AllOpenFiltersIN )
 			{
-				FieldFT = 0x7F;
+				FieldFT = Message.RESPONSE;
 				FieldFC = new byte[] { 0xCB }; // That's really freaky
 				FieldPD = new byte[] { 1 }; // That's really freaky
                 Init( AllOpenFiltersIN );

@@ -15,14 +15,14 @@ namespace Nit.Pelsario
 
 					public ResponseAllOpenFilters_3()
 					{
-						FieldFT = 0x7F;
+						FieldFT = Message.RESPONSE;
 						FieldFC = new byte[] { 0xCB }; // That's really freaky
 						FieldPD = new byte[] { 3 }; // That's really freaky
 					}
 
 					public ResponseAllOpenFilters_3( byte[] AllOpenFiltersIN )
 					{
-						FieldFT = 0x7F;
+						FieldFT = Message.RESPONSE;
 						FieldFC = new byte[] { 0xCB }; // That's really freaky
 						FieldPD = new byte[] { 3 }; // That's really freaky
 						Init( AllOpenFiltersIN );

@@ -15,14 +15,14 @@ namespace Nit.Pelsario
 
 					public ResponseAllOpenFilters_4()
 					{
-						FieldFT = 0x7F;
+						FieldFT = Message.RESPONSE;
 						FieldFC = new byte[] { 0xCB }; // That's really freaky
 						FieldPD = new byte[] { 4 }; // That's really freaky
 					}
 
 					public ResponseAllOpenFilters_4( byte[] AllOpenFiltersIN )
 					{
-						FieldFT = 0x7F;
+						FieldFT = Message.RESPONSE;
 						FieldFC = new byte[] { 0xCB }; // That's really freaky
 						FieldPD = new byte[] { 4 }; // That's really freaky
 						Init( AllOpenFiltersIN );

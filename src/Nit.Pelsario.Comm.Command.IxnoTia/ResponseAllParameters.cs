@@ -9,7 +9,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     {
         public ResponseAllParameters()
         {
-            base.FieldFT = 0x7f;
+            base.FieldFT = Message.RESPONSE;
             byte[] buffer = new byte[1];
             buffer[0] = 0x8d;
             base.FieldFC = buffer;
@@ -21,7 +21,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 
         public ResponseAllParameters(byte[] AllParametersIN)
         {
-            base.FieldFT = 0x7f;
+            base.FieldFT = Message.RESPONSE;
             byte[] buffer = new byte[1];
             buffer[0] = 0x8d;
             base.FieldFC = buffer;

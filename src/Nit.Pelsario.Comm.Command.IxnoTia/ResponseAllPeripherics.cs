@@ -11,14 +11,14 @@ namespace Nit.Pelsario.Comm.Command
 
 			public ResponseAllPeripherics()
 			{
-				FieldFT = 0x7F;
+				FieldFT = Message.RESPONSE;
 				FieldFC = new byte[] { 0xB2 }; // That's really freaky
 				FieldPD = new byte[] { 5, 0, 0x22 }; // That's really freaky
 			}
 
 			public ResponseAllPeripherics(byte[] AllPeriphericsIN)
 			{
-				FieldFT = 0x7F;
+				FieldFT = Message.RESPONSE;
 				FieldFC = new byte[] { 0xB2 }; // That's really freaky
 				FieldPD = new byte[] { 5, 0, 0x22 }; // That's really freaky
 				Init(AllPeriphericsIN);

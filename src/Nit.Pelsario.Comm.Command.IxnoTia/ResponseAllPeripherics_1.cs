@@ -11,14 +11,14 @@ namespace Nit.Pelsario.Comm.Command
 
 			public ResponseAllPeripherics_1()
 			{
-				FieldFT = 0x7F;
+				FieldFT = Message.RESPONSE;
 				FieldFC = new byte[] { 0xB2 }; // That's really freaky
 				FieldPD = new byte[] { 1 }; // That's really freaky
 			}
 
 			public ResponseAllPeripherics_1(byte[] AllPeriphericsIN)
 			{
-				FieldFT = 0x7F;
+				FieldFT = Message.RESPONSE;
 				FieldFC = new byte[] { 0xB2 }; // That's really freaky
 				FieldPD = new byte[] { 1 }; // That's really freaky
 				Init(AllPeriphericsIN);

@@ -9,7 +9,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     {
         public ResponseAllTelephoneNumbers_2()
         {
-            base.FieldFT = 0x7f;
+            base.FieldFT = Message.RESPONSE;
             byte[] buffer = new byte[1];
             buffer[0] = 0xbb;
             base.FieldFC = buffer;
@@ -20,7 +20,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 
         public ResponseAllTelephoneNumbers_2(byte[] AllTelephoneNumbersIN)
         {
-            base.FieldFT = 0x7f;
+            base.FieldFT = Message.RESPONSE;
             byte[] buffer = new byte[1];
             buffer[0] = 0xbb;
             base.FieldFC = buffer;

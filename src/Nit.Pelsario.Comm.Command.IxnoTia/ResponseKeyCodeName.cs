@@ -9,7 +9,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     {
         public ResponseKeyCodeName()
         {
-            base.FieldFT = 0x7f;
+            base.FieldFT = Message.RESPONSE;
             byte[] buffer = new byte[1];
             buffer[0] = 180;
             base.FieldFC = buffer;
@@ -21,7 +21,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 
         public ResponseKeyCodeName(int KeyCodeNameNumberIN, int PresenceIN, int TypeofKeyIN, int LimitedIN, int ActiveIN, int DayActiveIN, string KeyCodeNameNameIN)
         {
-            base.FieldFT = 0x7f;
+            base.FieldFT = Message.RESPONSE;
             byte[] buffer = new byte[1];
             buffer[0] = 180;
             base.FieldFC = buffer;

@@ -14,7 +14,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// </summary>
 		public ResponseManutentionPassword():base()
 		{
-			FieldFT = 0x7f;
+			FieldFT = Message.RESPONSE;
 			FieldFC = new byte[] {0xb9};
 			FieldPD = new byte[] {0x05, 0x00, 0x22};
 		}
@@ -24,7 +24,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// <param name="UserPasswordIndexIN"></param>
 		public ResponseManutentionPassword(int UserPasswordIndexIN, string PasswordIN):base()
 		{
-			FieldFT = 0x7f;
+			FieldFT = Message.RESPONSE;
 			FieldFC = new byte[] {0xb9};
 			FieldPD = new byte[] {0x05, 0x00, 0x22};
 

@@ -14,7 +14,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// </summary>
 		public ResponseOpenFilters():base()
 		{
-			FieldFT = 0x7f;
+			FieldFT = Message.RESPONSE;
 			FieldFC = new byte[] {0xcc};
 			FieldPD = new byte[] {0x05, 0x00, 0x22};
 		}
@@ -27,7 +27,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// <param name="Open1IN"></param>
 		public ResponseOpenFilters(int OpenFiltersNumberIN,int ActiveIN,string OpenFiltersNameIN,string Open1IN):base()
 		{
-			FieldFT = 0x7f;
+			FieldFT = Message.RESPONSE;
 			FieldFC = new byte[] {0xcc};
 			FieldPD = new byte[] {0x05, 0x00, 0x22};
 

@@ -9,7 +9,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
     {
         public ResponseProtocol()
         {
-            base.FieldFT = 0x7f;
+            base.FieldFT = Message.RESPONSE;
             byte[] buffer = new byte[1];
             buffer[0] = 0xc2;
             base.FieldFC = buffer;
@@ -20,7 +20,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 
         public ResponseProtocol(int ProtocolIndexIN)
         {
-            base.FieldFT = 0x7f;
+            base.FieldFT = Message.RESPONSE;
             byte[] buffer = new byte[1];
             buffer[0] = 0xc2;
             base.FieldFC = buffer;

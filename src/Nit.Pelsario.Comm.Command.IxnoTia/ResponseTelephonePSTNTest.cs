@@ -14,7 +14,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// </summary>
 		public ResponseTelephonePSTNTest():base()
 		{
-			FieldFT = 0x7f;
+			FieldFT = Message.RESPONSE;
 			FieldFC = new byte[] {0xc6};
 			FieldPD = new byte[] {0x01};
 		}
@@ -24,7 +24,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// <param name="FrequencyIN"></param>
 		public ResponseTelephonePSTNTest(int FrequencyIN):base()
 		{
-			FieldFT = 0x7f;
+			FieldFT = Message.RESPONSE;
 			FieldFC = new byte[] {0xc6};
 			FieldPD = new byte[] {0x01};
 

@@ -14,7 +14,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// </summary>
 		public ResponseTelephonicCommand():base()
 		{
-			FieldFT = 0x7f;
+			FieldFT = Message.RESPONSE;
 			FieldFC = new byte[] {0xc1};
 			FieldPD = new byte[] {0x05, 0x00, 0x22};
 		}
@@ -27,7 +27,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// <param name="OpenIN"></param>
 		public ResponseTelephonicCommand(int TelephonicCommandIndexIN,int AbilitationIN,string TelephonicCommandNameIN,string OpenIN):base()
 		{
-			FieldFT = 0x7f;
+			FieldFT = Message.RESPONSE;
 			FieldFC = new byte[] {0xc1};
 			FieldPD = new byte[] {0x05, 0x00, 0x22};
 

@@ -14,7 +14,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// </summary>
 		public ResponseZone():base()
 		{
-			FieldFT = 0x7f;
+			FieldFT = Message.RESPONSE;
 			FieldFC = new byte[] {0xb1};
 			FieldPD = new byte[] {0x05, 0x00, 0x22};
 		}
@@ -25,7 +25,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
 		/// <param name="ZoneNameIN"></param>
 		public ResponseZone(int ZoneNumberIN,string ZoneNameIN):base()
 		{
-			FieldFT = 0x7f;
+			FieldFT = Message.RESPONSE;
 			FieldFC = new byte[] {0xb1};
 			FieldPD = new byte[] {0x05, 0x00, 0x22};
 
