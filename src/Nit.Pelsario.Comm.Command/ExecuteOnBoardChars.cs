@@ -11,7 +11,7 @@ namespace Nit.Pelsario.Comm.Command
 
 		public ExecuteOnBoardChars()
 		{
-			FieldFT = 0x7d;
+			FieldFT = Message.EXECUTE;
 			this.FieldFC = new byte[] { 0x76 };
 			this.FieldPD = new byte[] { 0x05, 0x00, 0x21 };
 

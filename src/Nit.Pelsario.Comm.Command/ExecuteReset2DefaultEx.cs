@@ -18,7 +18,7 @@ namespace Nit.Pelsario.Comm.Command
         public ExecuteReset2DefaultEx()
             : base()
         {
-            this.FieldFT = 125;
+            this.FieldFT = Message.EXECUTE;
             this.FieldFC = new byte[] { 0x05 };
             this.FieldPD = new byte[] { 1 };
             this.FieldINFO = new byte[] { 0 };

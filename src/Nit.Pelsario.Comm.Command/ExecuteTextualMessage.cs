@@ -10,7 +10,7 @@ namespace Nit.Pelsario.Comm.Command
     {
         public ExecuteTextualMessage()
         {
-            FieldFT = 0x7D;
+            FieldFT = Message.EXECUTE;
             FieldFC = new byte[] { 0x72 };
             FieldPD = new byte[3] { 0x05, 0, 0 };
         }
@@ -25,7 +25,7 @@ namespace Nit.Pelsario.Comm.Command
 
             int vl_areaDataLength = vl_textLength + 4;
 
-            FieldFT = 0x7D;
+            FieldFT = Message.EXECUTE;
 
             FieldFC = new byte[] { 0x72 };
 

@@ -9,7 +9,7 @@ namespace Nit.Pelsario.Comm.Command
     {
         public ExecuteTextualMessageEx()
         {
-            FieldFT = 0x7D;
+            FieldFT = Message.EXECUTE;
             FieldFC = new byte[] { 0x72 };
             FieldPD = new byte[3] { 0x06, 0, 0 };
         }
@@ -23,7 +23,7 @@ namespace Nit.Pelsario.Comm.Command
 
             int vl_areaDataLength = vl_textLength + 4;
 
-            FieldFT = 0x7D;
+            FieldFT = Message.EXECUTE;
 
             FieldFC = new byte[] { 0x72 };
 

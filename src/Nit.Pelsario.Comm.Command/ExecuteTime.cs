@@ -14,7 +14,7 @@ namespace Nit.Pelsario.Comm.Command
 		/// Constructeur qui initialise les champs de la trame.
 		/// </summary>
 		public ExecuteTime(){
-			FieldFT = 0x7d;
+			FieldFT = Message.EXECUTE;
 			this.FieldFC = new byte[] {0x66};
 			this.FieldPD = new byte[] {0x04};
 			this.FieldINFO = new byte[4];

@@ -11,7 +11,7 @@ namespace Nit.Pelsario.Comm.Command
 
 		public ExecuteTryConnection()
 		{
-			FieldFT = 0x7d;
+			FieldFT = Message.EXECUTE;
 			this.FieldFC = new byte[] { 0x08 };
 			this.FieldPD = new byte[] { 0x00 };
 		}

@@ -14,7 +14,7 @@ namespace Nit.Pelsario.Comm.Command {
         /// </summary>
         public ExecuteUsedFontDimension() {
             // 发送方向：电脑-字幕
-            this.FieldFT = 0x7D;
+            this.FieldFT = Message.EXECUTE;
             // 持续改变：否
             this.FieldFC = new byte[] {
                 0x68

@@ -13,7 +13,7 @@ namespace Nit.Pelsario.Comm.Command
 
         public AskFontChar()
         {
-            FieldFT = 0x7E;
+            FieldFT = Message.ASK;
             FieldFC = new byte[] { 0x69 };
             FieldPD = new byte[] { 0x00 };
         }
@@ -81,7 +81,7 @@ namespace Nit.Pelsario.Comm.Command
 
         public ResponseFontChar()
         {
-            FieldFT = 0x7F;
+            FieldFT = Message.RESPONSE;
             FieldFC = new byte[] { 0x69 };
             FieldPD = new byte[] { 0x05, 0x00, 0x00 };
         }
@@ -231,7 +231,7 @@ namespace Nit.Pelsario.Comm.Command
 
         public ExecuteFontChar()
         {
-            FieldFT = 0x7D;
+            FieldFT = Message.EXECUTE;
             FieldFC = new byte[] { 0x69 };
             FieldPD = new byte[] { 0x05, 0x00, 0x00 };
         }
@@ -385,7 +385,7 @@ namespace Nit.Pelsario.Comm.Command
 
         public AskConfigValues1To6()
         {
-            FieldFT = 0x7E;
+            FieldFT = Message.ASK;
             FieldFC = new byte[] { 0x83 };
             FieldPD = new byte[] { 0x00 };
         }
@@ -453,7 +453,7 @@ namespace Nit.Pelsario.Comm.Command
 
         public ResponseConfigValues1To6()
         {
-            FieldFT = 0x7F;
+            FieldFT = Message.RESPONSE;
             FieldFC = new byte[] { 0x83 };
             FieldPD = new byte[] { 0x03 };
             FieldINFO = new byte[3];
@@ -554,7 +554,7 @@ namespace Nit.Pelsario.Comm.Command
 
         public AskState()
         {
-            FieldFT = 0x7E;
+            FieldFT = Message.ASK;
             FieldFC = new byte[] { 0x79 };
             FieldPD = new byte[] { 0x00 };
         }
@@ -622,7 +622,7 @@ namespace Nit.Pelsario.Comm.Command
 
         public ResponseState()
         {
-            FieldFT = 0x7F;
+            FieldFT = Message.RESPONSE;
             FieldFC = new byte[] { 0x79 };
             FieldPD = new byte[] { 0x01 };
             FieldINFO = new byte[1];
@@ -720,7 +720,7 @@ namespace Nit.Pelsario.Comm.Command
 
         public ExecuteState()
         {
-            FieldFT = 0x7D;
+            FieldFT = Message.EXECUTE;
             FieldFC = new byte[] { 0x79 };
             FieldPD = new byte[] { 0x01 };
             FieldINFO = new byte[1];

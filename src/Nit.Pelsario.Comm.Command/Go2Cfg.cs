@@ -87,7 +87,7 @@ namespace Nit.Pelsario.Comm.Command {
 		#region Constructors
 		public ExecuteGo2Cfg()
 		{
-			FieldFT = 125;
+			FieldFT = Message.EXECUTE;
 			FieldFC = new byte[] { 0x02 };
 			FieldPD = new byte[] { 0x00 };
 		}
@@ -167,7 +167,7 @@ namespace Nit.Pelsario.Comm.Command {
 	{
 		public ExecuteGo2CfgEx()
 		{
-			FieldFT = 125;
+			FieldFT = Message.EXECUTE;
 			FieldFC = new byte[] { 0x02 };
 			FieldPD = new byte[] { 0x01 };
 			FieldINFO = new byte[] { 0x00 };

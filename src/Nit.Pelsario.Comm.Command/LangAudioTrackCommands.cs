@@ -18,7 +18,7 @@ namespace Nit.Pelsario.Comm.Command {
 		#region Constructors
 
 		public ResponseLangAudioTrack() {
-			FieldFT = 127;
+			FieldFT = Message.RESPONSE;
 			FieldFC = new byte[] {115};
 			FieldPD = new byte[] {0x05, 0x00, 0x00};
 		}
@@ -169,7 +169,7 @@ namespace Nit.Pelsario.Comm.Command {
 		#region Constructors
 
 		public ExecuteLangAudioTrack() {
-			FieldFT = 125;
+			FieldFT = Message.EXECUTE;
 			FieldFC = new byte[] {115};
 			FieldPD = new byte[] {0x05, 0x00, 0x00};
 		}

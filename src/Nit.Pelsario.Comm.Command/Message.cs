@@ -531,7 +531,7 @@ namespace Nit.Pelsario.Comm.Command
 		/// </summary>
 		public AskLanguage()
 		{
-			FieldFT = 126;
+			FieldFT = Message.ASK;
 			byte[] temp = new byte[1];
 			temp[0] = (byte)97;
 			this.FieldFC = temp;
@@ -587,7 +587,7 @@ namespace Nit.Pelsario.Comm.Command
 		/// </summary>
 		public ResponseLanguage()
 		{
-			FieldFT = 127;
+			FieldFT = Message.RESPONSE;
 			byte[] temp = new byte[1];
 			temp[0] = (byte)97;
 			this.FieldFC = temp;
@@ -612,7 +612,7 @@ namespace Nit.Pelsario.Comm.Command
 		[DispId(50)]
 		public void Init(byte progrInsideGroupCode)
 		{
-			FieldFT = 127;
+			FieldFT = Message.RESPONSE;
 			byte[] temp = new byte[1];
 			temp[0] = (byte)97;
 			this.FieldFC = temp;
@@ -672,7 +672,7 @@ namespace Nit.Pelsario.Comm.Command
 		/// </summary>
 		public ExecuteLanguage()
 		{
-			FieldFT = 125;
+			FieldFT = Message.EXECUTE;
 			byte[] temp = new byte[1];
 			temp[0] = (byte)97;
 			this.FieldFC = temp;
@@ -698,7 +698,7 @@ namespace Nit.Pelsario.Comm.Command
 		[DispId(50)]
 		public void Init(byte progrInsideGroupCode)
 		{
-			FieldFT = 125;
+			FieldFT = Message.EXECUTE;
 			byte[] temp = new byte[1];
 			temp[0] = (byte)97;
 			this.FieldFC = temp;
@@ -755,7 +755,7 @@ namespace Nit.Pelsario.Comm.Command
 	{
 		public AskGrayIcon()
 		{
-			FieldFT = 126;
+			FieldFT = Message.ASK;
 			byte[] temp = new byte[1];
 			temp[0] = (byte)107;
 			this.FieldFC = temp;

@@ -21,7 +21,7 @@ namespace Nit.Pelsario.Comm.Command
         /// </remarks>
         public ResponseAddress()
         {
-            this.FieldFT = 127;
+            this.FieldFT = Message.RESPONSE;
             this.FieldFC = new byte[] { 142 };
             this.FieldPD = new byte[] { 1 };
             this.FieldINFO = new byte[1];
@@ -36,7 +36,7 @@ namespace Nit.Pelsario.Comm.Command
         [DispId(45)]
         public void Init(byte deviceAddress)
         {
-            this.FieldFT = 127;
+            this.FieldFT = Message.RESPONSE;
             this.FieldFC = new byte[] { 142 };
             this.FieldPD = new byte[] { 1 };
             base.FieldINFO = new byte[] { deviceAddress };

@@ -11,7 +11,7 @@ namespace Nit.Pelsario.Comm.Command
 
 		public ResponseBWIconBig() : base()
 		{			 
-			FieldFT = 127;			
+			FieldFT = Message.RESPONSE;			
 			FieldFC = new byte[]{110};
 			FieldPD = new byte[]{5, 0, 0};			
 		}
@@ -37,7 +37,7 @@ namespace Nit.Pelsario.Comm.Command
 			else //Not simple multiple
 				FieldLLLL = ((widthPixel * heightPixel) / 8) + 1 + 6; //1 = byte not full for specifications			
 			
-			FieldFT = 127;			
+			FieldFT = Message.RESPONSE;			
 			FieldFC = new byte[]{110};
 			FieldPD = new byte[]{5, (byte)(FieldLLLL >> 8), (byte)FieldLLLL};
 			byte[] info = new byte[6 + bitmapArrayLen];

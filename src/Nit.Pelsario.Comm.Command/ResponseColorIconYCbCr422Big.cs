@@ -18,7 +18,7 @@ namespace Nit.Pelsario.Comm.Command
         public ResponseColorIconYCbCr422Big()
             : base()
         {
-            this.FieldFT = 127;
+            this.FieldFT = Message.RESPONSE;
             this.FieldFC = new byte[] { 0x71 };
             this.FieldPD = new byte[] { 0x05, 0, 0 };
         }

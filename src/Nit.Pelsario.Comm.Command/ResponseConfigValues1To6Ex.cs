@@ -19,7 +19,7 @@ namespace Nit.Pelsario.Comm.Command
 
         public ResponseConfigValues1To6Ex()
         {
-            FieldFT = 0x7F;
+            FieldFT = Message.RESPONSE;
             FieldFC = new byte[] { 0x83 };
             FieldPD = new byte[] { 0x04 };
             FieldINFO = new byte[4];

@@ -6,7 +6,7 @@ namespace Nit.Pelsario.Comm.Command {
    public class ResponseConfigValues7To12 : ConfigValues7To12, IMessage, IParse {
       public ResponseConfigValues7To12() :
          base() {
-         this.FieldFT = 0x7f;
+         this.FieldFT = Message.RESPONSE;
          this.FieldFC = new byte[] {0x84};
          this.FieldPD = new byte[] {(byte)0x03};
          this.FieldINFO = new byte[3];

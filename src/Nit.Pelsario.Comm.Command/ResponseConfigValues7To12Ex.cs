@@ -8,7 +8,7 @@ namespace Nit.Pelsario.Comm.Command {
 
       public ResponseConfigValues7To12Ex() :
          base() {
-         this.FieldFT = 0x7f;
+         this.FieldFT = Message.RESPONSE;
          this.FieldFC = new byte[] {0x84};
          this.FieldPD = new byte[] {(byte)0x04};
          this.FieldINFO = new byte[4];
@@ -27,7 +27,7 @@ namespace Nit.Pelsario.Comm.Command {
 
       [DispId(50)]
       public void Init(byte moduleIndex, byte cfg12_11, byte cfg10_9, byte cfg8_7) {
-         this.FieldFT = 0x7f;
+         this.FieldFT = Message.RESPONSE;
          this.FieldFC = new byte[] {0x84};
          this.FieldPD = new byte[] {(byte)0x04};
          base.FieldINFO = new byte[] {moduleIndex, cfg12_11, cfg10_9, cfg8_7};

@@ -11,8 +11,8 @@ namespace Nit.Pelsario.Comm.Command
 
 		public ResponseDefaultLanguage() : base()
 		{			
-			FieldFT = 127;
-			FieldFT = 0x7f;
+			FieldFT = Message.RESPONSE;
+			FieldFT = Message.RESPONSE;
 			this.FieldFC = new byte[] { 0x63 };
 			this.FieldPD = new byte[] { 0x01 };
 			this.FieldINFO = new byte[] { 0x00 };

@@ -22,7 +22,7 @@ namespace Nit.Pelsario.Comm.Command
         /// </remarks>
         public ResponseDiagnostic()
         {
-            this.FieldFT = 127;
+            this.FieldFT = Message.RESPONSE;
             this.FieldFC = new byte[1];
             this.FieldFC[0] = 134;
             this.FieldPD = new byte[1];

@@ -24,7 +24,7 @@ namespace Nit.Pelsario.Comm.Command
         /// </remarks>
         public ResponseDiagnosticEx()
         {
-            this.FieldFT = 127;
+            this.FieldFT = Message.RESPONSE;
             this.FieldFC = new byte[] { 134 };
             this.FieldPD = new byte[] { 4 };
             this.FieldINFO = new byte[4];

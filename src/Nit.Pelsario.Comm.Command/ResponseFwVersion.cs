@@ -14,7 +14,7 @@ namespace Nit.Pelsario.Comm.Command
         public ResponseFwVersion()
             : base()
         {
-            base.FieldFT =(byte)(0x7f);
+            base.FieldFT =Message.RESPONSE;
             base.FieldFC = new byte[]{0x81};
             base.FieldPD = new byte[]{0x3};
             base.FieldINFO = new byte[3];
@@ -29,7 +29,7 @@ namespace Nit.Pelsario.Comm.Command
         [DispId(50)]
         public void Init( byte version, byte release, byte build)
         {
-            base.FieldFT =(byte)(0x7f);
+            base.FieldFT =Message.RESPONSE;
             base.FieldFC = new byte[]{0x81};
             base.FieldPD = new byte[]{0x3};
             byte[] fINFO = new byte[3];

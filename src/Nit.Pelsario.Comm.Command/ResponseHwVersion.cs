@@ -6,7 +6,7 @@ namespace Nit.Pelsario.Comm.Command {
    public class ResponseHwVersion : HwVersion, IMessage, IParse {
       public ResponseHwVersion() :
          base() {
-         this.FieldFT = 0x7f;
+         this.FieldFT = Message.RESPONSE;
          this.FieldFC = new byte[] {0x82};
          this.FieldPD = new byte[] {(byte)0x03};
          this.FieldINFO = new byte[3];
@@ -19,7 +19,7 @@ namespace Nit.Pelsario.Comm.Command {
 
       [DispId(50)]
       public void Init(byte version, byte release, byte build) {
-         this.FieldFT = 0x7f;
+         this.FieldFT = Message.RESPONSE;
          this.FieldFC = new byte[] {0x82};
          this.FieldPD = new byte[] {(byte)0x03};
          this.FieldINFO = new byte[] {version, release, build};

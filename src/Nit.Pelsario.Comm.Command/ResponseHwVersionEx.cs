@@ -8,7 +8,7 @@ namespace Nit.Pelsario.Comm.Command {
 
       public ResponseHwVersionEx() :
          base() {
-         this.FieldFT = 0x7f;
+         this.FieldFT = Message.RESPONSE;
          this.FieldFC = new byte[] {0x82};
          this.FieldPD = new byte[] {(byte)0x04};
          this.FieldINFO = new byte[4];
@@ -27,7 +27,7 @@ namespace Nit.Pelsario.Comm.Command {
 
       [DispId(50)]
       public void Init(byte moduleIndex, byte version, byte release, byte build) {
-         this.FieldFT = 0x7f;
+         this.FieldFT = Message.RESPONSE;
          this.FieldFC = new byte[] {0x82};
          this.FieldPD = new byte[] {(byte)0x04};
          base.FieldINFO = new byte[] {moduleIndex, version, release, build};

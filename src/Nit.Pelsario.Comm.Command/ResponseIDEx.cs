@@ -12,7 +12,7 @@ namespace Nit.Pelsario.Comm.Command
 
 		public ResponseIDEx()
 		{
-			this.FieldFT = 0x7f;
+			this.FieldFT = Message.RESPONSE;
 			this.FieldFC = new byte[] { 0x8f };
 			this.FieldPD = new byte[] { 0x5, 0x0, 0x5 };
 			this.FieldINFO = new byte[ 0x5 ]; 
@@ -30,7 +30,7 @@ namespace Nit.Pelsario.Comm.Command
 		[DispId(50)]
 		public void Init( byte moduleIndex, int id )
 		{
-			this.FieldFT = 0x7f;
+			this.FieldFT = Message.RESPONSE;
 			this.FieldFC = new byte[] { 0x8f };
 			this.FieldPD = new byte[] { 0x5, 0x0, 0x5 };
 			byte[] info = new byte[ 0x5 ];

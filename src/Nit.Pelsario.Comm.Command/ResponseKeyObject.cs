@@ -21,7 +21,7 @@ namespace Nit.Pelsario.Comm.Command
         /// </remarks>
         public ResponseKeyObject()
         {
-            this.FieldFT = 127;
+            this.FieldFT = Message.RESPONSE;
             this.FieldFC = new byte[] { 139 };
             this.FieldPD = new byte[] { 3 };
             this.FieldINFO = new byte[3];
@@ -36,7 +36,7 @@ namespace Nit.Pelsario.Comm.Command
         [DispId(50)]
         public void Init(byte ko_Progr, byte ko_Type, byte ko_Address)
         {
-            this.FieldFT = 127;
+            this.FieldFT = Message.RESPONSE;
             this.FieldFC = new byte[] { 139 };
             this.FieldPD = new byte[] { 3 };
             base.FieldINFO = new byte[] { ko_Progr, ko_Type, ko_Address };

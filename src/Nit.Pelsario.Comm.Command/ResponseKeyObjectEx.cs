@@ -23,7 +23,7 @@ namespace Nit.Pelsario.Comm.Command
         /// </remarks>
         public ResponseKeyObjectEx()
         {
-            this.FieldFT = 127;
+            this.FieldFT = Message.RESPONSE;
             this.FieldFC = new byte[] { 139 };
             this.FieldPD = new byte[] { 4 };
             this.FieldINFO = new byte[4];
@@ -48,7 +48,7 @@ namespace Nit.Pelsario.Comm.Command
         [DispId(50)]
         public void Init(byte moduleIndex, byte ko_Progr, byte ko_Type, byte ko_Address)
         {
-            this.FieldFT = 127;
+            this.FieldFT = Message.RESPONSE;
             this.FieldFC = new byte[] { 139 };
             this.FieldPD = new byte[] { 4 };
             base.FieldINFO = new byte[] { moduleIndex, ko_Progr, ko_Type, ko_Address };

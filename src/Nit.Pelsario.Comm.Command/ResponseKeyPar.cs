@@ -6,7 +6,7 @@ namespace Nit.Pelsario.Comm.Command {
    public class ResponseKeyPar : KeyPar, IMessage, IParse {
       public ResponseKeyPar() :
          base() {
-         this.FieldFT = 0x7f;
+         this.FieldFT = Message.RESPONSE;
          this.FieldFC = new byte[] {(byte)0x8d};
          this.FieldPD = new byte[] {(byte)0x03};
          this.FieldINFO = new byte[3];
@@ -19,7 +19,7 @@ namespace Nit.Pelsario.Comm.Command {
 
       [DispId(50)]
       public void Init(byte ko_Progr, byte kPar, byte kVal) {
-         this.FieldFT = 0x7f;
+         this.FieldFT = Message.RESPONSE;
          this.FieldFC = new byte[] {(byte)0x8d};
          this.FieldPD = new byte[] {(byte)0x03};
          this.FieldINFO = new byte[] {ko_Progr, kPar, kVal};

@@ -8,7 +8,7 @@ namespace Nit.Pelsario.Comm.Command {
 
       public ResponseKeyParEx() :
          base() {
-         this.FieldFT = 0x7f;
+         this.FieldFT = Message.RESPONSE;
          this.FieldFC = new byte[] {(byte)0x8d};
          this.FieldPD = new byte[] {(byte)0x04};
          this.FieldINFO = new byte[4];
@@ -27,7 +27,7 @@ namespace Nit.Pelsario.Comm.Command {
 
       [DispId(50)]
       public void Init(byte moduleIndex, byte ko_Progr, byte kPar, byte kVal) {
-         this.FieldFT = 0x7f;
+         this.FieldFT = Message.RESPONSE;
          this.FieldFC = new byte[] {(byte)0x8d};
          this.FieldPD = new byte[] {(byte)0x04};
          base.FieldINFO = new byte[] {moduleIndex, ko_Progr, kPar, kVal};

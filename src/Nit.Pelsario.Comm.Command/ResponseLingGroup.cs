@@ -36,7 +36,7 @@ namespace Nit.Pelsario.Comm.Command {
         /// </summary>
         public ResponseLingGroup(): base() {
             // 发送方向
-            this.FieldFT = 0x7F;
+            this.FieldFT = Message.RESPONSE;
             // 持续改变
             this.FieldFC = new byte[] {
                 0x62
@@ -74,7 +74,7 @@ namespace Nit.Pelsario.Comm.Command {
         [DispIdAttribute(51)]
         public void Init(byte btLinguisticGroupCode, byte version, byte release, byte build, byte totLangNum) {
             // 发送方向
-            this.FieldFT = 0x7F;
+            this.FieldFT = Message.RESPONSE;
             // 持续改变
             this.FieldFC = new byte[] {
                 0x62

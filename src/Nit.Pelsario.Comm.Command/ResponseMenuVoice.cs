@@ -10,7 +10,7 @@ namespace Nit.Pelsario.Comm.Command
 	{
 		public ResponseMenuVoice()
 		{
-			this.FieldFT = 0x7f;
+			this.FieldFT = Message.RESPONSE;
 			this.FieldFC = new byte[] { 0x75 };
 			this.FieldPD = new byte[] { 0x5, 0x0, 0x6 };
 			this.FieldINFO = new byte[ 0x6 ]; 
@@ -22,7 +22,7 @@ namespace Nit.Pelsario.Comm.Command
 		[DispId(50)]
 		public void Init( byte voiceIndex, byte parentIndex, byte textIndex, byte iconIndex, byte ko_Progr, byte voiceType )
 		{
-			this.FieldFT = 0x7f;
+			this.FieldFT = Message.RESPONSE;
 			this.FieldFC = new byte[] { 0x75 };
 			this.FieldPD = new byte[] { 0x5, 0x0, 0x6 };
 			byte[] info = new byte[ 0x6 ];

@@ -14,7 +14,7 @@ namespace Nit.Pelsario.Comm.Command
         public ResponseObjectModel()
             : base()
         {
-            base.FieldFT =(byte)(0x7f);
+            base.FieldFT =Message.RESPONSE;
             base.FieldFC = new byte[]{0x80};
             base.FieldPD = new byte[]{0x3};
             base.FieldINFO = new byte[3];

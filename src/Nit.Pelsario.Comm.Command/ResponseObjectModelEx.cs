@@ -14,7 +14,7 @@ namespace Nit.Pelsario.Comm.Command
         public ResponseObjectModelEx()
             : base()
         {
-            base.FieldFT =(byte)(0x7f);
+            base.FieldFT =Message.RESPONSE;
             base.FieldFC = new byte[]{0x80};
             base.FieldPD = new byte[]{0x4};
             base.FieldINFO = new byte[4];
@@ -39,7 +39,7 @@ namespace Nit.Pelsario.Comm.Command
         [DispId(50)]
         public void Init( byte moduleIndex, short modObj, byte brandLine)
         {
-            base.FieldFT =(byte)(0x7f);
+            base.FieldFT =Message.RESPONSE;
             base.FieldFC = new byte[]{0x80};
             base.FieldPD = new byte[]{0x4};
             byte[] fINFO = new byte[4];

@@ -11,7 +11,7 @@ namespace Nit.Pelsario.Comm.Command
 
 		public ResponseOnBoardChars()
 		{
-			FieldFT = 0x7f;
+			FieldFT = Message.RESPONSE;
 			FieldFC = new byte[] { 0x76 };
 			FieldPD = new byte[] { 0x05, 0x00, 0x21 };
 

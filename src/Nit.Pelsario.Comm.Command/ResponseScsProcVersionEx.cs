@@ -12,7 +12,7 @@ namespace Nit.Pelsario.Comm.Command
 
 		public ResponseScsProcVersionEx()
 		{
-			this.FieldFT = 0x7f;
+			this.FieldFT = Message.RESPONSE;
 			this.FieldFC = new byte[] { 0x85 };
 			this.FieldPD = new byte[] { 0x4 };
 			this.FieldINFO = new byte[ 0x4 ]; 
@@ -30,7 +30,7 @@ namespace Nit.Pelsario.Comm.Command
 		[DispId(50)]
 		public void Init( byte moduleIndex, byte version, byte release, byte build )
 		{
-			this.FieldFT = 0x7f;
+			this.FieldFT = Message.RESPONSE;
 			this.FieldFC = new byte[] { 0x85 };
 			this.FieldPD = new byte[] { 0x4 };
 			byte[] info = new byte[ 0x4 ];

@@ -9,7 +9,7 @@ namespace Nit.Pelsario.Comm.Command
     {
         public ResponseTextualMessageEx()
         {
-            FieldFT = 0x7F;
+            FieldFT = Message.RESPONSE;
             FieldFC = new byte[] { 0x72 };
             FieldPD = new byte[3] { 0x06, 0, 0 };
         }
@@ -22,7 +22,7 @@ namespace Nit.Pelsario.Comm.Command
 
             int vl_areaDataLength = vl_textLength + 4;
 
-            FieldFT = 0x7F;
+            FieldFT = Message.RESPONSE;
 
             FieldFC = new byte[] { 0x72 };
 

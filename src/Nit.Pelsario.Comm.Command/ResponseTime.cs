@@ -14,7 +14,7 @@ namespace Nit.Pelsario.Comm.Command
 		/// Constructeur qui initialise les champs de la trame.
 		/// </summary>
 		public ResponseTime(){
-			FieldFT = 0x7f;
+			FieldFT = Message.RESPONSE;
 			this.FieldFC = new byte[] {0x66};
 			this.FieldPD = new byte[] {0x04};
 			this.FieldINFO = new byte[4];

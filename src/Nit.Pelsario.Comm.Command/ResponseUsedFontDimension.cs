@@ -13,7 +13,7 @@ namespace Nit.Pelsario.Comm.Command {
         /// 默认构造函数。
         /// </summary>
         public ResponseUsedFontDimension() {
-            this.FieldFT = 0x7F;
+            this.FieldFT = Message.RESPONSE;
             this.FieldFC = new byte[] {
                 0x68
             };

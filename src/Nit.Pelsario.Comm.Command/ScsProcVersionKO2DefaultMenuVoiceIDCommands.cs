@@ -10,7 +10,7 @@ namespace Nit.Pelsario.Comm.Command
 	{
 		public AskScsProcVersion()
 		{
-			this.FieldFT = 0x7e;
+			this.FieldFT = Message.ASK;
 			this.FieldFC = new byte[] { 0x85 };
 			this.FieldPD = new byte[] { 0x0 };
 			
@@ -59,7 +59,7 @@ namespace Nit.Pelsario.Comm.Command
 	{
 		public ResponseScsProcVersion()
 		{
-			this.FieldFT = 0x7f;
+			this.FieldFT = Message.RESPONSE;
 			this.FieldFC = new byte[] { 0x85 };
 			this.FieldPD = new byte[] { 0x3 };
 			this.FieldINFO = new byte[ 3 ]; 
@@ -172,7 +172,7 @@ namespace Nit.Pelsario.Comm.Command
 	{
 		public ExecuteResetKO2Default()
 		{
-			this.FieldFT = 0x7d;
+			this.FieldFT = Message.EXECUTE;
 			this.FieldFC = new byte[] { 0x06 };
 			this.FieldPD = new byte[] { 0x0 };
 		}
@@ -223,7 +223,7 @@ namespace Nit.Pelsario.Comm.Command
 	{
 		public AskMenuVoice()
 		{
-			this.FieldFT = 0x7e;
+			this.FieldFT = Message.ASK;
 			this.FieldFC = new byte[] { 0x75 };
 			this.FieldPD = new byte[] { 0x0 };
 			
@@ -279,7 +279,7 @@ namespace Nit.Pelsario.Comm.Command
 	{
 		public AskID()
 		{
-			this.FieldFT = 0x7e;
+			this.FieldFT = Message.ASK;
 			this.FieldFC = new byte[] { 0x8f };
 			this.FieldPD = new byte[] { 0x0 };
 			
@@ -327,7 +327,7 @@ namespace Nit.Pelsario.Comm.Command
 	{
 		public ResponseID()
 		{
-			this.FieldFT = 0x7f;
+			this.FieldFT = Message.RESPONSE;
 			this.FieldFC = new byte[] { 0x8f };
 			this.FieldPD = new byte[] { 0x4 };
 			this.FieldINFO = new byte[ 4 ]; 
@@ -339,7 +339,7 @@ namespace Nit.Pelsario.Comm.Command
 		[DispId(50)]
 		public void Init( int id )
 		{
-			this.FieldFT = 0x7f;
+			this.FieldFT = Message.RESPONSE;
 			this.FieldFC = new byte[] { 0x8f };
 			this.FieldPD = new byte[] { 0x4 };
 			this.FieldINFO = new byte[ 4 ];

@@ -22,7 +22,7 @@ namespace Nit.Pelsario.Comm.Command {
 		#region Constructors
 
 		public AskSkin() {
-			FieldFT = 126;
+			FieldFT = Message.ASK;
 			FieldFC = new byte[] {100};
 			FieldPD = new byte[] {0x00};
 		}
@@ -87,7 +87,7 @@ namespace Nit.Pelsario.Comm.Command {
 		#region Constructors
 
 		public ResponseSkin() {
-			FieldFT = 127;
+			FieldFT = Message.RESPONSE;
 			FieldFC = new byte[] {100};
 			FieldPD = new byte[] {0x04};
 			FieldINFO = new byte[4];
@@ -182,7 +182,7 @@ namespace Nit.Pelsario.Comm.Command {
 		#region Constructors
 
 		public ExecuteSkin() {
-			FieldFT = 125;
+			FieldFT = Message.EXECUTE;
 			FieldFC = new byte[] {100};
 			FieldPD = new byte[] {0x04};
 			FieldINFO = new byte[4];
