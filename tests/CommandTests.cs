@@ -43,6 +43,7 @@ public class CommandTests
 		Assert.Equal(0x44, c.SampleFrequency);
 		Assert.Equal(new byte[] { 0xAA, 0xBB }, c.Samples);
 		Assert.NotSame(a.FieldINFO, c.FieldINFO);
+		Assert.Equal(5, ((ExecuteNack)((IMessage)new ExecuteNack(5)).Clone()).ErrorCode);
 	}
 
 	[Fact]

@@ -69,6 +69,7 @@ namespace Nit.Pelsario.Comm.Command
 				}
 			}
 			thClone.FieldINFO=auxclone_FieldINFO;
+			thClone.ErrorCode=ErrorCode;
 			return thClone;
 		}
 	}

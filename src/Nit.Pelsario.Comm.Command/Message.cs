@@ -510,7 +510,7 @@ namespace Nit.Pelsario.Comm.Command
 		{
 			return TypeDescriptor.GetEditor(
 				this, 
-				typeof(Nit.Pelsario.ByteArrayEditor.ByteArrayEditor), 
+				editorBaseType, 
 				true);
 		}
 		#endregion

@@ -57,6 +57,7 @@ namespace Nit.Pelsario.Comm.Command
 					info[i] = this.FieldINFO[i];
 			}
 			r.FieldINFO = info;
+			r.ErrorCode = this.ErrorCode;
 			return r;
 		}
 		#endregion
