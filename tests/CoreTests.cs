@@ -92,6 +92,16 @@ public class CoreTests : IDisposable
 	}
 
 	[Fact]
+	public void NackToTheLastBlockEndsTheSendingAsFailed()
+	{
+		var m = new ExecuteState(1);
+		m.FieldFCS[0] ^= 0xFF;	// short enough to go as one block: the panel nacks it
+		Assert.True(core.SendBlockedMessage(m, 100));
+		Assert.False(Next<bool>());
+		Next<ExecuteNack>();
+	}
+
+	[Fact]
 	public void NackIsRetriedSendRetryCountTimes()
 	{
 		core.SendRetryCount = 3;

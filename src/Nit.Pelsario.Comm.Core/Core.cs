@@ -146,8 +146,11 @@ namespace Nit.Pelsario.Comm.Core
 						return;
 					}
 				}
-				if (blockedMessages != null)
+				// Nack all'ultimo blocco (quello a un blocco precedente è gestito nel blocked message)
+				if ((blockedMessages != null) && (blockedMessageCount == 0))
 				{
+					if (OnBlockedMessagesEndSendingEvent != null)
+						OnBlockedMessagesEndSendingEvent(false);
 					blockedMessageCount = 0;
 					blockedMessages = null;
 				}
