@@ -68,10 +68,28 @@ public class IxnoTiaTests
 	}
 
 	[Fact]
+	public void ReceivedNamesEndAtTheirDeclaredLength()
+	{
+		// the panel may pad the INFO behind the name
+		ResponseZone zone = new ResponseZone();
+		zone.FieldINFO = new byte[] { 3, 2, 0, 0x41, 0, 0x42, 0, 0, 0 };
+		Assert.Equal("AB", zone.ZoneName);
+		ResponsePeripherics peripheric = new ResponsePeripherics();
+		peripheric.FieldINFO = new byte[] { 7, 1, 2, 1, 0, 2, 0, 0x41, 0, 0x42, 0, 0 };
+		Assert.Equal("AB", peripheric.PeriphericsName);
+	}
+
+	[Fact]
 	public void AsksAndExecutesComposeTheirInfo()
 	{
 		Assert.Equal(new byte[] { 5 }, new AskZone(5).FieldINFO);
 		Assert.Equal(new byte[] { 0, 13, 1, 2 }, new ExecuteEvents(new byte[] { 1, 2 }).FieldINFO);
+		// Parz and Data_Hour shorter than their 8 and 10 characters: the rest stays 0
+		ResponseAutomation automation = new ResponseAutomation();
+		automation.FieldINFO = new ExecuteAutomation(4, 1, "Luci", 2, 1, "1234", 300, "20240615", 12, 7, "AB", "XYZ").FieldINFO;
+		Assert.Equal("1234\0\0\0\0", automation.Parz);
+		Assert.Equal("20240615\0\0", automation.Data_Hour);
+		Assert.Equal(12, automation.KeyNumber);
 	}
 
 	[Fact]
@@ -80,10 +98,12 @@ public class IxnoTiaTests
 		IMessage zone = new ResponseZoneEmpty(), peripheric = new ResponsePeriphericsEmpty();
 		zone.FieldINFO = new byte[] { 9 };
 		peripheric.FieldINFO = new byte[] { 7 };
+		AskEvents events = new AskEvents();
+		events.InitAsk(3);
 		foreach (IMessage message in new IMessage[] { new AskManutentionPassword(3), new AskTelephonJollyNumber(3),
 			new AskDisplayParameters(3), new AskKeyCodeName(3), new AskZone(3), new AskVersionDevice(3), new AskAutomation(3),
 			new AskPassword(3), new AskScenarios(3), new AskOpenFilters(3), new AskKeyCodeLimitations(3), new AskTelephonicCommand(3),
-			new AskTelephonNumber(3), new AskPeripherics(3), new AskCallingStructure(3), zone, peripheric })
+			new AskTelephonNumber(3), new AskPeripherics(3), new AskCallingStructure(3), zone, peripheric, events })
 		{
 			IMessage clone = message.Clone();
 			Assert.IsType(message.GetType(), clone);

@@ -38,7 +38,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
         /// <returns>AskEvents object</returns>
         public IMessage Clone()
         {
-            return new AskEvents();
+            return new AskEvents(this);
         }
 
         /// <summary>

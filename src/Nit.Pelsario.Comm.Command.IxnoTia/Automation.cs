@@ -301,7 +301,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
                     if (this.Parz != null)
                     {
                         it = 0;
-                        for (int i = from; (i < (from + 8)); i++)
+                        for (int i = from; (i < (from + 8)) && (it < this.Parz.Length); i++)
                         {
                             base.FieldINFO[i] = (byte)(this.Parz[it]);
                             it++;
@@ -317,7 +317,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
                     if (this.Data_Hour != null)
                     {
                         it = 0;
-                        for (int i = from; (i < (from + 10)); i++)
+                        for (int i = from; (i < (from + 10)) && (it < this.Data_Hour.Length); i++)
                         {
                             base.FieldINFO[i] = (byte)(this.Data_Hour[it]);
                             it++;

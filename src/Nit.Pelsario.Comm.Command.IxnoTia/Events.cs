@@ -35,6 +35,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
             this.FieldPD = sn.FieldPD;
             this.FieldINFO = sn.FieldINFO;
             this.FieldFCS = sn.FieldFCS;
+            this.NumEvent = sn.NumEvent;
         }
 
         /// <summary>

@@ -387,7 +387,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia {
                             temp[i] = temp[(i + 1)];
                             temp[(i + 1)] = bTemp;
                         }
-                        this.PeriphericsName = System.Text.Encoding.Unicode.GetString(temp, 6, (temp.Length - 6));
+                        this.PeriphericsName = System.Text.Encoding.Unicode.GetString(temp, 6, (temp[5] * 2));
                     }
                 }
             }

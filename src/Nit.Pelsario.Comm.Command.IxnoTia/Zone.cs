@@ -82,7 +82,7 @@ namespace Nit.Pelsario.Comm.Command.IxnoTia
                             arrayValue[i]	= arrayValue[i + 1];
                             arrayValue[i+1]	= bByte;
                         }
-						ZoneName = System.Text.Encoding.Unicode.GetString(arrayValue, 2, arrayValue.Length - 2);
+						ZoneName = System.Text.Encoding.Unicode.GetString(arrayValue, 2, nameBytes);
                     }
                 }
             }
