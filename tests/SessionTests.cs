@@ -67,9 +67,11 @@ public class SessionTests : IDisposable
 		Session s = controller.CreateSession("one");
 		Assert.Equal("Unknown command type", Assert.Throws<Exception>(() => s.AddCommandFromType("NoSuchCommand", Out)).Message);
 		s.AddCommand(new ExecuteLanguage(1), Out);
+		controller.OnSessionResult += r => ends.Add(controller.SessionInExecution);
 		Assert.True(controller.Execute(s));
 		Assert.Equal("Another session is already running", Assert.Throws<Exception>(() => controller.Execute(s)).Message);
 		Assert.Equal("ExecuteLanguage", Names(End<Session>()));
+		Assert.False(End<bool>()); // free again when its end reaches the subscribers
 	}
 
 	[Fact]
@@ -125,6 +127,11 @@ public class SessionTests : IDisposable
 		Session result = End<Session>();
 		Assert.Equal("ExecuteTime AskTime ResponseTime", Names(result));
 		Assert.Equal(new byte[] { 10, 30, 0, 1 }, Messages(result)[2].FieldINFO);
+		// an empty <ft> leaves a plain Message its own frame type (none), not the one of the command before
+		Session emptyFt = controller.CreateSessionFromXml("<p><frames><frame name='AskTime'><id>1</id><ft>7E</ft><fc>66</fc><pd val='00'/></frame></frames>"
+			+ "<answers><frame name='Message'><id>2</id><ft/><fc>66</fc><pd val='04'/></frame></answers>"
+			+ "<session name='t'><frame direction='OUT'>1</frame><frame direction='IN'>2</frame></session></p>");
+		Assert.Equal(0, Messages(emptyFt)[1].FieldFT);
 	}
 
 	[Fact]

@@ -136,7 +136,7 @@ namespace Nit.Pelsario.Comm.SessionManager
         [ComVisible(false)]
         private bool ByteArrayCompare(byte[] array1, byte[] array2)
         {
-            if (array1.Length <= array2.Length)
+            if (array1.Length == array2.Length)
             {
                 for (int i = 0; i < array1.Length; i++)
                 {
@@ -360,7 +360,7 @@ namespace Nit.Pelsario.Comm.SessionManager
                 messageQueue.Enqueue(sessionItem);
                 return sessionItem;
             }
-            catch
+            catch (KeyNotFoundException)
             {
                 throw new Exception("Unknown command type");
             }

@@ -119,6 +119,7 @@ namespace Nit.Pelsario.Comm.SessionManager
 
                                 // Create the object by command name
                                 Message m = (Message)CommandController.CommandsList[messageName].Clone();
+                                ft = m.FieldFT;
 
                                 cc = doc.SelectSingleNode(string.Format("//answers/{0}[id='{1}']/ft", n.Name, n.InnerText));
                                 string fts = cc.InnerText;
@@ -186,6 +187,7 @@ namespace Nit.Pelsario.Comm.SessionManager
                             else
                             {
                                 messageName = cc.Attributes["name"].Value;
+                                ft = ((Message)CommandController.CommandsList[messageName]).FieldFT;
 
                                 foreach (XmlNode ccChild in cc)
                                 {
@@ -330,10 +332,6 @@ namespace Nit.Pelsario.Comm.SessionManager
         {
             try
             {
-                // Fire event response
-                if (OnSessionResult != null)
-                    OnSessionResult(sessionResult);
-
                 // Unset the flag of SessionInExecution
                 sessionInExecution = false;
 
@@ -344,6 +342,10 @@ namespace Nit.Pelsario.Comm.SessionManager
                     sessionObjInExecution.OnInternalSessionError -= new Session.OnInternalSessionErrorEventHandler(session_OnInternalSessionError);
                     sessionObjInExecution = null;
                 }
+
+                // Fire event response
+                if (OnSessionResult != null)
+                    OnSessionResult(sessionResult);
             }
             catch (Exception ex)
             {
@@ -360,10 +362,6 @@ namespace Nit.Pelsario.Comm.SessionManager
         {
             try
             {
-                // Fire event error
-                if (OnSessionError != null)
-                    OnSessionError(error);
-
                 // Unset the flag of SessionInExecution
                 sessionInExecution = false;
 
@@ -374,6 +372,10 @@ namespace Nit.Pelsario.Comm.SessionManager
                     sessionObjInExecution.OnInternalSessionError -= new Session.OnInternalSessionErrorEventHandler(session_OnInternalSessionError);
                     sessionObjInExecution = null;
                 }
+
+                // Fire event error
+                if (OnSessionError != null)
+                    OnSessionError(error);
             }
             catch (Exception ex)
             {
